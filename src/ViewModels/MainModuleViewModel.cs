@@ -1,0 +1,134 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.Mvvm;
+using DevExpress.Xpo;
+using DiagramXtreme.UI.BusinessObjects;
+using DiagramXtreme.UI.Interfaces;
+using QuabeRa.Commands;
+using QuabeRa.Commands.Interfaces;
+using QuabeRa.Data;
+using QuabeRa.Diagram.Core;
+using QuabeRa.Diagram.Core.BusinessObjects;
+using QuabeRa.Diagram.Core.Interfaces;
+using QuabeRa.Diagram.Documents;
+using QuabeRa.Diagram.Documents.Enums;
+using QuabeRa.Diagram.Documents.Forms;
+using QuabeRa.Diagram.Documents.Interfaces;
+using QuabeRa.Diagram.Documents.ViewModels;
+using QuabeRa.ModuleBase.Interfaces;
+using QuabeRa.ModuleBase.ViewModels;
+using QuabeRa.Modules.Diagram.BusinessObjects;
+using QuabeRa.Xtreme.Common;
+using QuabeRa.Xtreme.Common.Controls;
+using QuabeRa.Xtreme.Common.BusinessObjects;
+using QuabeRa.Xtreme.Common.Interfaces;
+using QuabeRa.Xtreme.Common.Modules;
+using QuabeRa.Xtreme.Common.Services;
+using QuabeRa.Xtreme.Common.ViewModels;
+using QuabeRa.Core.Services;
+using System.Drawing.Imaging;
+
+namespace DiagramXtreme.UI.ViewModels
+{
+    /// <summary>
+    /// View model for an open diagram document that adds renaming, saving a copy, and opening the
+    /// merge module.
+    /// </summary>
+    public class MainModuleViewModel : DiagramDocumentViewModelBase, IDiagramXtremeViewModel
+    {
+        #region Fields
+
+        private ResearchForm researchForm;
+
+        #endregion
+
+        #region Constructors
+
+        public MainModuleViewModel()
+        {
+        }
+
+        public MainModuleViewModel(IModuleViewModelObject viewModelObject)
+            : base(viewModelObject)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// This is null when the parent view model is not an IMainViewModel.
+        /// </summary>
+        public IMainViewModel MainViewModel => ((ISupportParentViewModel)this).ParentViewModel as IMainViewModel;
+
+        #endregion
+
+        #region Public Methods
+
+        /// <summary>
+        /// Renames the open object in place through the name dialog.
+        /// </summary>
+        public override void Edit()
+        {
+            var editDialog = new NameEditDialog { Entity = ViewModelObject };
+            ShowDialog(editDialog);
+        }
+
+        protected override Type GetObjectType()
+        {
+            return typeof(MainDiagramObject);
+        }
+
+        /// <summary>
+        /// Saves a renamed copy of the open diagram.
+        /// </summary>
+        public override void SaveAsProject()
+        {
+            // The copy belongs to the default connection's session, not to the document's own.
+            var tempExample = ((MainDiagramObject)DiagramData).Clone(DefaultConnectionManager.Instance.GetSession(), false) as MainDiagramObject;
+            if (tempExample != null)
+            {
+                var editDialog = new NameEditDialog { Entity = tempExample };
+                ShowDialog(editDialog);
+                CloseDialog();
+                tempExample.Save();
+                // The copy is therefore committed through its own session.
+                tempExample.Session.CommitTransaction();             
+            }
+        }
+
+        public void ShowMergeDocuments()
+        {
+            // Merging needs at least one open diagram document; with none, this does nothing.
+            if (DocumentService.DocumentCount(ContentTypeEnum.Diagram) > 0)
+            {
+                // An already loaded merge module is shown again instead of a second instance being
+                // created.
+                if (MainViewModel.IsModuleLoaded(typeof(DocumentMergeModule)))
+                {
+                    MainViewModel.ShowModule(MainViewModel.GetModule(typeof(DocumentMergeModule)));                    
+                }
+                else
+                {
+                    var documentModule = new DocumentMergeModule();
+                    // Parameters are set before ShowModule so the new module starts with this view
+                    // model and its parent.
+                    ViewModelHelper.SetModuleParameters(documentModule, ((ISupportParentViewModel)this).ParentViewModel, this);
+                    MainViewModel.ShowModule(documentModule);
+                }
+            }
+        }
+
+        #endregion
+
+        #region Protected Methods
+
+        protected override void OnParentViewModelChanged(object parentViewModel)
+        {
+            base.OnParentViewModelChanged(parentViewModel);
+        }
+
+        #endregion
+    }
+}
