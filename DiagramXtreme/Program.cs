@@ -1,0 +1,34 @@
+using System;
+using System.Windows.Forms;
+using DiagramXtreme.UI;
+using DiagramXtreme.UI.Builder;
+using DiagramXtreme.UI.Helper;
+using DiagramXtreme.UI.Services;
+using QuabeRa.Core.Configuration;
+using QuabeRa.Data.Interfaces;
+using QuabeRa.Utils;
+using QuabeRa.Xtreme.Common.Interfaces;
+
+namespace DiagramXtreme
+{
+    /// <summary>
+    /// Starts the diagram tool: registrations, database update, licence check, main window.
+    /// </summary>
+    internal static class Program
+    {
+        [STAThread]
+        private static void Main(string[] args)
+        {
+            RepositoryBuilder.MainBuild();
+            var config = (SoftwareConfiguration)TypeRepository.GetItem<ISoftwareConfiguration>();
+            var version = (VersionConfiguration)TypeRepository.GetItem<IVersionConfiguration>();
+            new DiagramDatabaseService(config, version).UpdateDatabase();
+            if (!new DiagramSoftwareCheckup().Check())
+            {
+                return;
+            }
+            Application.EnableVisualStyles();
+            Application.Run(args.Length > 0 ? new DiagramMainForm(args[0]) : (Form)TypeRepository.GetItem<IMainForm>());
+        }
+    }
+}

@@ -1,0 +1,8 @@
+#!/bin/bash
+# Builds the solution and runs all tests under Xvfb with Mono.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build DiagramXtreme.slnx
+packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
+xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+    tests/DiagramXtreme.Tests/bin/Debug/net48/DiagramXtreme.Tests.dll "$@"
