@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using DiagramXtreme.UI.BusinessObjects;
 using DevExpress.Xpo;
 using DevExpress.XtraSplashScreen;
 using QuabeRa.Core.Configuration;

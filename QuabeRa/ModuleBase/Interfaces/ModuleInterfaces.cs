@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using DevExpress.Xpo;
 
 namespace QuabeRa.ModuleBase.Interfaces
@@ -66,5 +67,19 @@ namespace QuabeRa.ModuleBase.Interfaces
     {
         void StartTransition();
         void EndTransition();
+    }
+
+    /// <summary>
+    /// The view model of the list module: the main objects and the commands on the selected one.
+    /// </summary>
+    public interface IModuleListViewModel
+    {
+        IEnumerable Items { get; }
+        object SelectedItem { get; set; }
+        void New();
+        void Open();
+        void SaveAs();
+        void Print();
+        void Delete();
     }
 }

@@ -1,0 +1,232 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Mvvm;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.Xpo;
+using DiagramXtreme.UI;
+using DiagramXtreme.UI.Builder;
+using DiagramXtreme.UI.BusinessObjects;
+using DiagramXtreme.UI.Modules;
+using DiagramXtreme.UI.ViewModels;
+using QuabeRa.Core.Configuration;
+using QuabeRa.Data;
+using QuabeRa.Data.Interfaces;
+using QuabeRa.Installation.Interfaces;
+using QuabeRa.ModuleBase.Controls;
+using QuabeRa.ModuleBase.Interfaces;
+using QuabeRa.Utils;
+using QuabeRa.Xtreme.Common.Configuration;
+using QuabeRa.Xtreme.Common.Controls;
+using QuabeRa.Xtreme.Common.Interfaces;
+using Xunit;
+
+namespace DiagramXtreme.Tests
+{
+    public class ShellTests : IDisposable
+    {
+        private readonly string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        private readonly string dataRoot = SoftwareConfiguration.DataRoot;
+
+        public ShellTests()
+        {
+            SoftwareConfiguration.DataRoot = root;
+            DefaultConnectionManager.Instance.DatabasePath = null;
+            // RepositoryBuilder's registrations, less the WPF editor and its view model.
+            TypeRepository.Register<IMainObject>(typeof(MainDiagramObject), false);
+            TypeRepository.Register<IModuleList>(typeof(DiagramListModule), false);
+            TypeRepository.Register<IModuleListViewModel>(typeof(DiagramListViewModel), false);
+            TypeRepository.Register<ISoftwareConfiguration>(typeof(DXtremeConfiguration), false);
+            TypeRepository.Register<IInstallDetail>(typeof(ViewerInstallationDetail), false);
+            QuabeRa.Xtreme.Common.Builder.RepositoryBuilder.MapClasses();
+        }
+
+        public void Dispose()
+        {
+            foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Close();
+            }
+            DefaultConnectionManager.Instance.DatabasePath = null;
+            SoftwareConfiguration.DataRoot = dataRoot;
+            if (Directory.Exists(root))
+            {
+                Directory.Delete(root, true);
+            }
+        }
+
+        private static void Store(params string[] names)
+        {
+            var uow = DefaultConnectionManager.Instance.GetSession();
+            using (var image = new Bitmap(4, 3))
+            using (var png = new MemoryStream())
+            {
+                image.Save(png, ImageFormat.Png);
+                foreach (var name in names)
+                {
+                    new MainDiagramObject(uow) { Name = name, Thumbnail = png.ToArray() }.Save();
+                }
+            }
+            uow.CommitChanges();
+        }
+
+        private static string[] Names()
+        {
+            return new XPCollection<MainDiagramObject>(DefaultConnectionManager.Instance.GetSession()).Select(d => d.Name).OrderBy(n => n).ToArray();
+        }
+
+        private static void Click(RibbonControl ribbon, string caption)
+        {
+            ribbon.Items.First(i => i.Caption == caption).PerformClick();
+        }
+
+        private static string[] Shown(Form form)
+        {
+            return List(form).Controls.OfType<ListBox>().Single().Items.Cast<IModuleViewModelObject>().Select(i => i.Name).OrderBy(n => n).ToArray();
+        }
+
+        private static DiagramListModule List(Form form)
+        {
+            return form.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<DiagramListModule>().Single();
+        }
+
+        /// <summary>
+        /// Answers the next name dialog with <paramref name="name"/> (OK), or Cancel when it is null.
+        /// </summary>
+        private static Timer Answer(string name)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<NameEditDialog>().FirstOrDefault(d => d.Visible);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    dialog.Controls.OfType<TextBox>().Single().Text = name;
+                    (name != null ? dialog.AcceptButton : dialog.CancelButton).PerformClick();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private class SwapModule : Control, IModule
+        {
+            public bool? WaitingWhenAdded;
+
+            public object ViewModel => null;
+
+            protected override void OnParentChanged(EventArgs e)
+            {
+                base.OnParentChanged(e);
+                WaitingWhenAdded = FindForm()?.UseWaitCursor;
+            }
+        }
+
+        [Fact]
+        public void MainWindowCaptionAndHelp()
+        {
+            var form = new DiagramMainForm();
+            Assert.Equal("DiagramXtreme", form.Text);
+            // Mono 6.8 cannot open a URL (its shell-execute fails even with xdg-open present), so the
+            // help click ends in Process.Start inside ShowHelp(string).
+            var error = Assert.Throws<Win32Exception>(() => Click(form.Ribbon, "Help"));
+            Assert.Contains("MainForm.ShowHelp (System.String", error.StackTrace);
+            Assert.Contains("DiagramMainForm.ShowHelp ()", error.StackTrace);
+        }
+
+        [Fact]
+        public void ViewerSwapsModulesInsideATransition()
+        {
+            var viewer = new DiagramViewerForm();
+            viewer.Show();
+            var list = List(viewer);
+            var main = (IMainViewModel)((ISupportParentViewModel)list.ViewModel).ParentViewModel;
+            var module = new SwapModule();
+            main.ShowModule(module);
+            Assert.True(main.IsViewer);
+            Assert.True(module.WaitingWhenAdded);
+            Assert.False(viewer.UseWaitCursor);
+            Assert.False(list.Visible);
+            Assert.Same(module, main.GetModule(typeof(SwapModule)));
+        }
+
+        [Fact]
+        public void ViewerInstallationListsTheViewerFiles()
+        {
+            var folder = Path.GetDirectoryName(typeof(QuabeRa.Xtreme.Common.MainForm).Assembly.Location);
+            var expected = new[] { "QuabeRa.dll", "DevExpress.dll", "Telerik.dll", "DiagramXtremeViewer.exe", "DiagramXtreme.UI.dll" };
+            Assert.Equal(expected.Select(f => Path.Combine(folder, f)), TypeRepository.GetItem<IInstallDetail>().Files);
+        }
+
+        [Fact]
+        public void ListShowsTheOpenDatabasesDiagrams()
+        {
+            Store("B", "A");
+            var other = Path.Combine(root, "other.diax");
+            DefaultConnectionManager.Instance.DatabasePath = other;
+            Store("X");
+            DefaultConnectionManager.Instance.DatabasePath = null;
+            var form = new DiagramMainForm();
+            form.Show();
+            Assert.Equal(new[] { "A", "B" }, Shown(form));
+            string filter = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                // Mono's open dialog: the file type box, the file name box and the Open button.
+                var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    var boxes = dialog.Controls.OfType<ComboBox>().ToList();
+                    filter = boxes[0].Text;
+                    boxes[1].Text = other;
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                }
+            };
+            timer.Start();
+            Click(form.Ribbon, "Open Database");
+            Assert.Equal("Diagram Files (*.diax)", filter);
+            Assert.Equal(new[] { "X" }, Shown(form));
+        }
+
+        [Fact]
+        public void SaveAsCopiesOnOkOnly()
+        {
+            Store("A");
+            var list = new DiagramListViewModel();
+            list.SelectedItem = list.Items.Cast<object>().Single();
+            Answer(null);
+            list.SaveAs();
+            Answer("Copy");
+            list.SaveAs();
+            Assert.Equal(new[] { "A", "Copy" }, Names());
+            Assert.Empty(Application.OpenForms.OfType<NameEditDialog>());
+            list.SelectedItem = null;
+            var timer = Answer("None");
+            list.SaveAs();
+            Application.DoEvents();
+            Assert.True(timer.Enabled);
+            timer.Stop();
+            Assert.Equal(2, Names().Length);
+        }
+
+        [Fact]
+        public void PrintShowsTheThumbnail()
+        {
+            Store("A");
+            var list = new DiagramListViewModel();
+            list.SelectedItem = list.Items.Cast<object>().Single();
+            list.Print();
+            var form = Application.OpenForms.OfType<XtraForm>().Single(f => f.Controls.OfType<PrintControl>().Any());
+            Assert.True(form.Visible);
+            Assert.Equal(new Size(4, 3), form.Controls[0].Controls.OfType<PictureBox>().Single().Image.Size);
+        }
+    }
+}
