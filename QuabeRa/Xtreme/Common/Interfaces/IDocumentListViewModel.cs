@@ -1,12 +1,9 @@
-using System.Collections;
-
 namespace QuabeRa.Xtreme.Common.Interfaces
 {
     /// <summary>
-    /// The stored diagram documents of the open database.
+    /// The list of stored documents.
     /// </summary>
     public interface IDocumentListViewModel
     {
-        IEnumerable Items { get; }
     }
 }
