@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using DevExpress.XtraSplashScreen;
 using DiagramXtreme.UI;
 using DiagramXtreme.UI.Builder;
 using DiagramXtreme.UI.Helper;
@@ -12,7 +13,7 @@ using QuabeRa.Xtreme.Common.Interfaces;
 namespace DiagramXtreme
 {
     /// <summary>
-    /// Starts the diagram tool: registrations, database update, licence check, main window.
+    /// Starts the diagram tool: registrations, database update under the splash screen, licence check, main window.
     /// </summary>
     internal static class Program
     {
@@ -22,12 +23,14 @@ namespace DiagramXtreme
             RepositoryBuilder.MainBuild();
             var config = (SoftwareConfiguration)TypeRepository.GetItem<ISoftwareConfiguration>();
             var version = (VersionConfiguration)TypeRepository.GetItem<IVersionConfiguration>();
+            Application.EnableVisualStyles();
+            SplashScreenManager.ShowForm(typeof(DiagramSplashScreen));
             new DiagramDatabaseService(config, version).UpdateDatabase();
+            SplashScreenManager.CloseForm();
             if (!new DiagramSoftwareCheckup().Check())
             {
                 return;
             }
-            Application.EnableVisualStyles();
             Application.Run(args.Length > 0 ? new DiagramMainForm(args[0]) : (Form)TypeRepository.GetItem<IMainForm>());
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using DevExpress.XtraSplashScreen;
 using DiagramXtreme.UI;
 using DiagramXtreme.UI.Builder;
 using DiagramXtreme.UI.Services;
@@ -11,7 +12,7 @@ using QuabeRa.Xtreme.Common.Interfaces;
 namespace DiagramXtremeViewer
 {
     /// <summary>
-    /// Starts the read-only viewer: registrations, database update, viewer window.
+    /// Starts the read-only viewer: registrations, database update under the splash screen, viewer window.
     /// </summary>
     internal static class Program
     {
@@ -21,8 +22,10 @@ namespace DiagramXtremeViewer
             RepositoryBuilder.ViewerBuild();
             var config = (SoftwareConfiguration)TypeRepository.GetItem<ISoftwareConfiguration>();
             var version = (VersionConfiguration)TypeRepository.GetItem<IVersionConfiguration>();
-            new DiagramDatabaseService(config, version).UpdateDatabase();
             Application.EnableVisualStyles();
+            SplashScreenManager.ShowForm(typeof(DiagramSplashScreen));
+            new DiagramDatabaseService(config, version).UpdateDatabase();
+            SplashScreenManager.CloseForm();
             Application.Run(args.Length > 0 ? new DiagramViewerForm(args[0]) : (Form)TypeRepository.GetItem<IMainForm>());
         }
     }

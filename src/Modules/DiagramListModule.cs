@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Mvvm;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
@@ -19,6 +20,7 @@ namespace DiagramXtreme.UI.Modules
         private readonly IModuleListViewModel viewModel;
         private readonly ListBox list = new ListBox { Dock = DockStyle.Fill, DisplayMember = "Name" };
         private readonly RibbonControl ribbon = new RibbonControl { Visible = false };
+        private readonly BarItem[] editItems;
 
         #endregion
 
@@ -31,11 +33,11 @@ namespace DiagramXtreme.UI.Modules
             var page = new RibbonPage { Text = "Diagrams" };
             page.Groups.Add(group);
             ribbon.Pages.Add(page);
-            AddItem(group, "New", viewModel.New);
+            var newItem = AddItem(group, "New", viewModel.New);
             AddItem(group, "Open", viewModel.Open);
-            AddItem(group, "Save As", viewModel.SaveAs);
+            var saveAsItem = AddItem(group, "Save As", viewModel.SaveAs);
             AddItem(group, "Print", viewModel.Print);
-            AddItem(group, "Delete", viewModel.Delete);
+            editItems = new[] { newItem, saveAsItem, AddItem(group, "Delete", viewModel.Delete) };
             list.SelectedIndexChanged += (s, e) => viewModel.SelectedItem = list.SelectedItem;
             list.DoubleClick += (s, e) => viewModel.Open();
             Controls.Add(list);
@@ -53,9 +55,31 @@ namespace DiagramXtreme.UI.Modules
 
         #endregion
 
+        #region Protected Methods
+
+        /// <summary>
+        /// Shows the current list each time the module is shown; the read-only viewer offers Open and
+        /// Print only.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible)
+            {
+                var mainViewModel = ((ISupportParentViewModel)viewModel).ParentViewModel as IMainViewModel;
+                foreach (var item in editItems)
+                {
+                    item.Visibility = mainViewModel != null && mainViewModel.IsViewer ? BarItemVisibility.Never : BarItemVisibility.Always;
+                }
+                RefreshList();
+            }
+        }
+
+        #endregion
+
         #region Private Methods
 
-        private void AddItem(RibbonPageGroup group, string caption, Action action)
+        private BarItem AddItem(RibbonPageGroup group, string caption, Action action)
         {
             var item = new BarButtonItem { Caption = caption };
             item.ItemClick += (s, e) =>
@@ -65,6 +89,7 @@ namespace DiagramXtreme.UI.Modules
             };
             ribbon.Items.Add(item);
             group.ItemLinks.Add(item);
+            return item;
         }
 
         private void RefreshList()

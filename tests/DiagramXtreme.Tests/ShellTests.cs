@@ -1,11 +1,13 @@
 using System;
-using System.ComponentModel;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Mvvm;
+using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.Xpo;
@@ -66,6 +68,10 @@ namespace DiagramXtreme.Tests
             using (var image = new Bitmap(4, 3))
             using (var png = new MemoryStream())
             {
+                using (var graphics = Graphics.FromImage(image))
+                {
+                    graphics.Clear(Color.Red);
+                }
                 image.Save(png, ImageFormat.Png);
                 foreach (var name in names)
                 {
@@ -133,11 +139,27 @@ namespace DiagramXtreme.Tests
         {
             var form = new DiagramMainForm();
             Assert.Equal("DiagramXtreme", form.Text);
-            // Mono 6.8 cannot open a URL (its shell-execute fails even with xdg-open present), so the
-            // help click ends in Process.Start inside ShowHelp(string).
-            var error = Assert.Throws<Win32Exception>(() => Click(form.Ribbon, "Help"));
-            Assert.Contains("MainForm.ShowHelp (System.String", error.StackTrace);
-            Assert.Contains("DiagramMainForm.ShowHelp ()", error.StackTrace);
+            // A stand-in xdg-open first on PATH records the address it is asked to open.
+            Directory.CreateDirectory(root);
+            var opener = Path.Combine(root, "xdg-open");
+            File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" > \"$0.url\"\n");
+            Process.Start("chmod", "+x " + opener).WaitForExit();
+            var path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", root + ":" + path);
+            try
+            {
+                Click(form.Ribbon, "Help");
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            for (int i = 0; i < 100 && !File.Exists(opener + ".url"); i++)
+            {
+                System.Threading.Thread.Sleep(50);
+            }
+            System.Threading.Thread.Sleep(100);
+            Assert.Equal("http://help.example/docs/xtreme/\n", File.ReadAllText(opener + ".url"));
         }
 
         [Fact]
@@ -154,6 +176,8 @@ namespace DiagramXtreme.Tests
             Assert.False(viewer.UseWaitCursor);
             Assert.False(list.Visible);
             Assert.Same(module, main.GetModule(typeof(SwapModule)));
+            // The viewer is read-only: its list offers Open and Print only.
+            Assert.Equal(new[] { "Open", "Print" }, list.Ribbon.Items.Where(i => i.Visibility != BarItemVisibility.Never).Select(i => i.Caption));
         }
 
         [Fact]
@@ -175,6 +199,17 @@ namespace DiagramXtreme.Tests
             var form = new DiagramMainForm();
             form.Show();
             Assert.Equal(new[] { "A", "B" }, Shown(form));
+            Assert.Equal(5, List(form).Ribbon.Items.Count(i => i.Visibility != BarItemVisibility.Never));
+
+            // What other sessions commit shows when the list is shown again.
+            Store("C");
+            using (var uow = DefaultConnectionManager.Instance.GetSession())
+            {
+                new XPCollection<MainDiagramObject>(uow).Single(d => d.Name == "A").Delete();
+                uow.CommitChanges();
+            }
+            Click(form.Ribbon, "Diagram List");
+            Assert.Equal(new[] { "B", "C" }, Shown(form));
             string filter = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -218,7 +253,7 @@ namespace DiagramXtreme.Tests
         }
 
         [Fact]
-        public void PrintShowsTheThumbnail()
+        public void PrintShowsTheThumbnailPageAndPrintsThroughTheDialog()
         {
             Store("A");
             var list = new DiagramListViewModel();
@@ -226,7 +261,32 @@ namespace DiagramXtreme.Tests
             list.Print();
             var form = Application.OpenForms.OfType<XtraForm>().Single(f => f.Controls.OfType<PrintControl>().Any());
             Assert.True(form.Visible);
-            Assert.Equal(new Size(4, 3), form.Controls[0].Controls.OfType<PictureBox>().Single().Image.Size);
+            var printControl = form.Controls.OfType<PrintControl>().Single();
+
+            // The page shows the thumbnail (blank stored as red here) fitted within its margins.
+            var document = printControl.Controls.OfType<PrintPreviewControl>().Single().Document;
+            var controller = new PreviewPrintController();
+            document.PrintController = controller;
+            document.Print();
+            var page = (Bitmap)controller.GetPreviewPageInfo().Single().Image;
+            Assert.Equal(Color.Red.ToArgb(), page.GetPixel(page.Width / 2, page.Height / 4).ToArgb());
+            Assert.Equal(Color.White.ToArgb(), page.GetPixel(page.Width / 2, page.Height - 20).ToArgb());
+
+            string dialogText = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    dialogText = dialog.Text;
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            printControl.Controls.OfType<Button>().Single(b => b.Text == "Print").PerformClick();
+            Assert.Equal("Print", dialogText);
         }
     }
 }

@@ -4,6 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
+using DevExpress.XtraSplashScreen;
+using DiagramXtreme.UI;
 using DiagramXtreme.UI.BusinessObjects;
 using DiagramXtreme.UI.Services;
 using QuabeRa.Core.Configuration;
@@ -46,6 +48,7 @@ namespace DiagramXtreme.Tests
             var trial = Guid.NewGuid();
             var date = new DateTime(2024, 5, 1, 10, 30, 0);
             Guid docId;
+            Guid[] diagramIds;
             using (var old = ConnectionHelper.GetSession(oldPath, true, null))
             {
                 var a = new OldMainDiagramObject(old) { Name = "A", Category = "C", Description = "D", Content = "<a/>", Thumbnail = new byte[] { 1, 2 } };
@@ -54,6 +57,7 @@ namespace DiagramXtreme.Tests
                 // UpdateChild drops a child that is an old diagram: the diagram loop copies it once.
                 var nested = new OldMainDiagramObject(old) { Name = "nested", Parent = b };
                 docId = doc.Oid;
+                diagramIds = new[] { a.Oid, b.Oid, nested.Oid };
                 foreach (var o in new XPBaseObject[] { a, b, doc, nested, new SearchItemObject(old) { Text = "find" },
                     new SystemObject(old) { Oid = trial, Attempts = 3, Email = "e@x", LastDate = date, TrialPeriod = 30 } })
                 {
@@ -64,12 +68,25 @@ namespace DiagramXtreme.Tests
             // The old program stored its diagrams as MainDiagramObject (UpdateOldDatabase renames them).
             var oldText = File.ReadAllText(oldPath).Replace("OldMainDiagramObject", "MainDiagramObject");
             File.WriteAllText(oldPath, oldText);
-            Start(config);
+            // The upgrade tells the splash screen the starts show.
+            SplashScreenManager.ShowForm(typeof(DiagramSplashScreen));
+            try
+            {
+                Start(config);
+                Assert.Contains("Please wait while software is updated.",
+                    Application.OpenForms.OfType<DiagramSplashScreen>().Single().Controls.OfType<Label>().Select(l => l.Text));
+            }
+            finally
+            {
+                SplashScreenManager.CloseForm();
+            }
             Assert.False(File.Exists(oldPath));
             using (var uow = ConnectionHelper.GetSession(config.DatabasePath, false, null))
             {
                 var diagrams = new XPCollection<MainDiagramObject>(uow);
                 Assert.Equal(new[] { "A", "B", "nested" }, diagrams.Select(d => d.Name).OrderBy(n => n));
+                // The diagrams keep their keys, which the shapes of other diagrams refer to.
+                Assert.Equal(diagramIds.OrderBy(i => i), diagrams.Select(d => d.Oid).OrderBy(i => i));
                 var a = diagrams.Single(d => d.Name == "A");
                 Assert.Equal(new object[] { "C", "D", "<a/>", 2 }, new object[] { a.Category, a.Description, a.Content, a.Thumbnail.Length });
                 Assert.Equal(4, new XPCollection<ModuleObjectBase>(uow).Count);

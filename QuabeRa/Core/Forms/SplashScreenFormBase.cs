@@ -1,11 +1,11 @@
-using System.Windows.Forms;
+using DevExpress.XtraSplashScreen;
 
 namespace QuabeRa.Core.Forms
 {
     /// <summary>
     /// Base of the splash forms; the commands they take through SplashScreenManager.SendCommand.
     /// </summary>
-    public class SplashScreenFormBase : Form
+    public class SplashScreenFormBase : SplashScreen
     {
         public enum SplashScreenCommand
         {

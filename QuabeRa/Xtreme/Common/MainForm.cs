@@ -93,11 +93,19 @@ namespace QuabeRa.Xtreme.Common
         }
 
         /// <summary>
-        /// Opens <paramref name="url"/> with the system's browser.
+        /// Opens <paramref name="url"/> with the system's browser (on Unix through xdg-open, as Mono hands
+        /// no URL on).
         /// </summary>
         protected virtual void ShowHelp(string url)
         {
-            Process.Start(url);
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start(new ProcessStartInfo("xdg-open", url) { UseShellExecute = false });
+            }
+            else
+            {
+                Process.Start(url);
+            }
         }
 
         protected override void OnLoad(EventArgs e)

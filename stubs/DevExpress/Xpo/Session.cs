@@ -13,7 +13,8 @@ namespace DevExpress.Xpo
 {
     /// <summary>
     /// Objects of a database file: a plain XML file of &lt;Object Type="..."&gt; elements, one element per
-    /// stored property, read when the session opens and merged back by key (Oid) on commit.
+    /// stored property, read when the session opens and whenever its objects are asked for, and merged back
+    /// by key (Oid) on commit.
     /// </summary>
     public class Session : IDisposable
     {
@@ -31,43 +32,7 @@ namespace DevExpress.Xpo
         {
             this.path = path;
             this.profile = profile;
-            if (!File.Exists(path))
-            {
-                return;
-            }
-            var loaded = new Dictionary<XPBaseObject, XElement>();
-            foreach (var element in XDocument.Load(path).Root.Elements("Object"))
-            {
-                var type = Type.GetType((string)element.Attribute("Type"));
-                if (type != null)
-                {
-                    var item = (XPBaseObject)Activator.CreateInstance(type, this);
-                    foreach (var property in StoredProperties(type).Where(p => !IsReference(p)))
-                    {
-                        var value = element.Element(property.Name);
-                        if (value != null)
-                        {
-                            property.SetValue(item, Parse(value.Value, property.PropertyType));
-                        }
-                    }
-                    loaded.Add(item, element);
-                }
-            }
-            var byKey = loaded.Keys.ToDictionary(KeyOf);
-            foreach (var pair in loaded)
-            {
-                foreach (var property in StoredProperties(pair.Key.GetType()).Where(IsReference))
-                {
-                    var value = pair.Value.Element(property.Name);
-                    XPBaseObject target;
-                    if (value != null && byKey.TryGetValue(value.Value, out target))
-                    {
-                        property.SetValue(pair.Key, target);
-                    }
-                }
-                pair.Key.Persistent = true;
-                pair.Key.Changed = false;
-            }
+            Read();
         }
 
         #endregion
@@ -134,12 +99,68 @@ namespace DevExpress.Xpo
 
         internal IEnumerable<XPBaseObject> GetObjects(Type type)
         {
+            Read();
             return Objects.Where(o => o.Persistent && !o.Deleted && type.IsInstanceOfType(o)).ToList();
         }
 
         #endregion
 
         #region Private Methods
+
+        /// <summary>
+        /// Takes in what the file holds now: objects stored since appear, objects no longer stored are
+        /// dropped, the others take the stored values; an object this session has changed keeps its own state.
+        /// </summary>
+        private void Read()
+        {
+            if (!File.Exists(path))
+            {
+                return;
+            }
+            var known = new Dictionary<string, XPBaseObject>();
+            foreach (var item in Objects.Where(o => o.Persistent))
+            {
+                known[KeyOf(item)] = item;
+            }
+            var loaded = new Dictionary<XPBaseObject, XElement>();
+            foreach (var element in XDocument.Load(path).Root.Elements("Object"))
+            {
+                XPBaseObject item;
+                var type = Type.GetType((string)element.Attribute("Type"));
+                if (!known.TryGetValue((string)element.Element("Oid"), out item) && type != null)
+                {
+                    item = (XPBaseObject)Activator.CreateInstance(type, this);
+                }
+                if (item != null && !item.Changed && !item.Deleted)
+                {
+                    loaded.Add(item, element);
+                }
+            }
+            Objects.RemoveAll(o => o.Persistent && !o.Changed && !o.Deleted && !loaded.ContainsKey(o));
+            foreach (var pair in loaded)
+            {
+                foreach (var property in StoredProperties(pair.Key.GetType()).Where(p => !IsReference(p)))
+                {
+                    var value = pair.Value.Element(property.Name);
+                    property.SetValue(pair.Key, value == null ? null : Parse(value.Value, property.PropertyType));
+                }
+            }
+            foreach (var item in loaded.Keys)
+            {
+                known[KeyOf(item)] = item;
+            }
+            foreach (var pair in loaded)
+            {
+                foreach (var property in StoredProperties(pair.Key.GetType()).Where(IsReference))
+                {
+                    var value = pair.Value.Element(property.Name);
+                    XPBaseObject target;
+                    property.SetValue(pair.Key, value != null && known.TryGetValue(value.Value, out target) ? target : null);
+                }
+                pair.Key.Persistent = true;
+                pair.Key.Changed = false;
+            }
+        }
 
         private static IEnumerable<PropertyInfo> StoredProperties(Type type)
         {

@@ -1,17 +1,49 @@
 // Stand-in for DevExpress splash screens: only the members this project calls.
 using System;
+using DevExpress.XtraEditors;
 
 namespace DevExpress.XtraSplashScreen
 {
-    /// <summary>The stand-in shows no splash form, so Default stays null.</summary>
+    /// <summary>A splash form; SplashScreenManager hands it the commands sent to the splash screen.</summary>
+    public class SplashScreen : XtraForm
+    {
+        public virtual void ProcessCommand(Enum cmd, object arg)
+        {
+        }
+    }
+
+    /// <summary>Shows one splash form at a time on the calling thread; Default is null while none is shown.</summary>
     public class SplashScreenManager
     {
-        public static SplashScreenManager Default { get; }
+        private readonly SplashScreen form;
 
-        public bool IsSplashFormVisible { get; }
+        private SplashScreenManager(SplashScreen form)
+        {
+            this.form = form;
+        }
+
+        public static SplashScreenManager Default { get; private set; }
+
+        public bool IsSplashFormVisible => form.Visible;
+
+        public static void ShowForm(Type splashFormType)
+        {
+            CloseForm();
+            Default = new SplashScreenManager((SplashScreen)Activator.CreateInstance(splashFormType));
+            Default.form.Show();
+            Default.form.Refresh();
+        }
+
+        public static void CloseForm()
+        {
+            Default?.form.Close();
+            Default = null;
+        }
 
         public void SendCommand(Enum cmd, object arg)
         {
+            form.ProcessCommand(cmd, arg);
+            form.Refresh();
         }
     }
 }

@@ -87,10 +87,13 @@ namespace QuabeRa.Xtreme.Common.Services
         }
 
         /// <summary>
-        /// Copies what the old diagram holds: its content and thumbnail.
+        /// Copies what the old diagram holds: its key (which the shapes of other diagrams refer to), its
+        /// deleted mark, its content and thumbnail.
         /// </summary>
         protected void UpdateDiagram(OldMainDiagramObject oldItem, DiagramDocumentObject newItem)
         {
+            newItem.Oid = oldItem.Oid;
+            newItem.IsDeleted = oldItem.IsDeleted;
             newItem.Content = oldItem.Content;
             newItem.Thumbnail = oldItem.Thumbnail;
         }
