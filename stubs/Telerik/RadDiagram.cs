@@ -39,13 +39,26 @@ namespace Telerik.Windows.Controls
         public void Copy() => clipboard = SelectedItems.ToList();
 
         /// <summary>
-        /// Adds copies of the copied shapes, a little offset.
+        /// Adds copies of the copied shapes (content, look and rotation), a little offset.
         /// </summary>
         public void Paste()
         {
             foreach (var s in clipboard)
             {
-                Items.Add(new RadDiagramShape { Position = s.Position + new Vector(10, 10), Width = s.Width, Height = s.Height, Content = s.Content as string, Style = s.Style, Background = s.Background, BorderBrush = s.BorderBrush });
+                Items.Add(new RadDiagramShape
+                {
+                    Position = s.Position + new Vector(10, 10),
+                    Width = s.Width,
+                    Height = s.Height,
+                    Content = s.Content is Image image ? new Image { Source = image.Source } : s.Content,
+                    Style = s.Style,
+                    Background = s.Background,
+                    BorderBrush = s.BorderBrush,
+                    BorderThickness = s.BorderThickness,
+                    StrokeDashArray = s.StrokeDashArray,
+                    Effect = s.Effect,
+                    RotationAngle = s.RotationAngle
+                });
             }
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
@@ -134,32 +133,62 @@ namespace DiagramXtreme.Tests
             }
         }
 
+        /// <summary>
+        /// Stands in for the WPF diagram editor in the list's Open.
+        /// </summary>
+        private class EditorModule : Control, IDefaultModule
+        {
+            public static int Created;
+
+            public EditorModule()
+            {
+                Created++;
+            }
+
+            public object ViewModel { get; } = new EditorViewModel();
+        }
+
+        private class EditorViewModel : ISupportParameter, ISupportParentViewModel, IModuleDetailViewModel
+        {
+            public object Parameter { get; set; }
+
+            public object ParentViewModel { get; set; }
+
+            public bool ReadOnly { get; set; }
+        }
+
+        [Fact]
+        public void OpenShowsTheModuleOfALoadedDiagramAgain()
+        {
+            TypeRepository.Register<IDefaultModule>(typeof(EditorModule), false);
+            Store("A", "B");
+            var form = new DiagramMainForm();
+            form.Show();
+            var list = (IModuleListViewModel)List(form).ViewModel;
+            var main = (IMainViewModel)((ISupportParentViewModel)list).ParentViewModel;
+            var created = EditorModule.Created;
+            foreach (var name in new[] { "A", "B", "A" })
+            {
+                Click(form.Ribbon, "Diagram List");
+                list.SelectedItem = list.Items.Cast<IModuleViewModelObject>().Single(d => d.Name == name);
+                list.Open();
+            }
+            Assert.Equal(2, EditorModule.Created - created);
+            var module = (Control)main.GetLoadedModule(list.SelectedItem);
+            Assert.True(module.Visible);
+            Assert.Same(list.SelectedItem, ((ISupportParameter)((IModule)module).ViewModel).Parameter);
+        }
+
         [Fact]
         public void MainWindowCaptionAndHelp()
         {
             var form = new DiagramMainForm();
             Assert.Equal("DiagramXtreme", form.Text);
-            // A stand-in xdg-open first on PATH records the address it is asked to open.
-            Directory.CreateDirectory(root);
-            var opener = Path.Combine(root, "xdg-open");
-            File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" > \"$0.url\"\n");
-            Process.Start("chmod", "+x " + opener).WaitForExit();
-            var path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", root + ":" + path);
-            try
+            using (var opener = new Opener())
             {
                 Click(form.Ribbon, "Help");
+                Assert.Equal("http://help.example/docs/xtreme/", opener.Opened());
             }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", path);
-            }
-            for (int i = 0; i < 100 && !File.Exists(opener + ".url"); i++)
-            {
-                System.Threading.Thread.Sleep(50);
-            }
-            System.Threading.Thread.Sleep(100);
-            Assert.Equal("http://help.example/docs/xtreme/\n", File.ReadAllText(opener + ".url"));
         }
 
         [Fact]

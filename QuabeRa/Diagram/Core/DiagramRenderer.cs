@@ -23,8 +23,13 @@ namespace QuabeRa.Diagram.Core
             }
             var bitmap = new RenderTargetBitmap((int)Math.Max(element.ActualWidth, 1), (int)Math.Max(element.ActualHeight, 1), 96, 96, PixelFormats.Pbgra32);
             bitmap.Render(element);
+            return ToPng(bitmap);
+        }
+
+        public static byte[] ToPng(BitmapSource picture)
+        {
             var encoder = new PngBitmapEncoder();
-            encoder.Frames.Add(BitmapFrame.Create(bitmap));
+            encoder.Frames.Add(BitmapFrame.Create(picture));
             using (var stream = new MemoryStream())
             {
                 encoder.Save(stream);

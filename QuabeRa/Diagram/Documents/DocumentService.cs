@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using DevExpress.Data.Filtering;
@@ -55,13 +54,26 @@ namespace QuabeRa.Diagram.Documents
         }
 
         /// <summary>
-        /// Creates a stored document of the kind in the diagram's session (committed with the
-        /// diagram) and returns the reference a shape keeps.
+        /// The open-file dialog filter for the files of a kind.
         /// </summary>
-        public ShapeDocument AddDocument(Session session, ContentTypeEnum contentType)
+        public string GetFileFilter(ContentTypeEnum contentType)
+        {
+            return $"{contentType} files (*{extensions[contentType]})|*{extensions[contentType]}";
+        }
+
+        /// <summary>
+        /// Creates a stored document of the kind in the diagram's session (committed with the
+        /// diagram), holding the name and bytes of <paramref name="fileName"/> when one is given, and
+        /// returns the reference a shape keeps.
+        /// </summary>
+        public ShapeDocument AddDocument(Session session, ContentTypeEnum contentType, string fileName = null)
         {
             var document = (ModuleObjectBase)Activator.CreateInstance(ModuleService.GetObjectType(contentType), session);
-            document.Name = contentType + " document";
+            document.Name = fileName == null ? contentType + " document" : Path.GetFileName(fileName);
+            if (fileName != null)
+            {
+                ((FileDocumentObject)document).Data = File.ReadAllBytes(fileName);
+            }
             document.Save();
             return new ShapeDocument { Id = document.Oid, ContentType = contentType };
         }
@@ -100,7 +112,7 @@ namespace QuabeRa.Diagram.Documents
             {
                 File.SetAttributes(path, FileAttributes.ReadOnly);
             }
-            Process.Start(path);
+            ProcessHelper.Open(path);
         }
 
         #endregion

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -93,19 +92,11 @@ namespace QuabeRa.Xtreme.Common
         }
 
         /// <summary>
-        /// Opens <paramref name="url"/> with the system's browser (on Unix through xdg-open, as Mono hands
-        /// no URL on).
+        /// Opens <paramref name="url"/> with the system's browser.
         /// </summary>
         protected virtual void ShowHelp(string url)
         {
-            if (Environment.OSVersion.Platform == PlatformID.Unix)
-            {
-                Process.Start(new ProcessStartInfo("xdg-open", url) { UseShellExecute = false });
-            }
-            else
-            {
-                Process.Start(url);
-            }
+            ProcessHelper.Open(url);
         }
 
         protected override void OnLoad(EventArgs e)

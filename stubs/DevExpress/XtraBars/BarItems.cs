@@ -16,6 +16,7 @@ namespace DevExpress.XtraBars
 
     public enum BarButtonStyle
     {
+        Default,
         DropDown
     }
 

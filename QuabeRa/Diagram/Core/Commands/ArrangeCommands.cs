@@ -6,142 +6,142 @@ namespace QuabeRa.Diagram.Core.Commands
 {
     public class AlignSubItemCommand : ShapeCommand
     {
-        public AlignSubItemCommand(IDiagramViewModelBase v) : base(v, count: 2) { }
+        public AlignSubItemCommand(IDiagramViewModelBase viewModel) : base(viewModel, count: 2) { }
     }
 
     public class AlignLeftCommand : AlignCommand
     {
-        public AlignLeftCommand(IDiagramViewModelBase v) : base(v, 0, double.NaN) { }
+        public AlignLeftCommand(IDiagramViewModelBase viewModel) : base(viewModel, 0, double.NaN) { }
     }
 
     public class AlignCenterCommand : AlignCommand
     {
-        public AlignCenterCommand(IDiagramViewModelBase v) : base(v, 0.5, double.NaN) { }
+        public AlignCenterCommand(IDiagramViewModelBase viewModel) : base(viewModel, 0.5, double.NaN) { }
     }
 
     public class AlignRightCommand : AlignCommand
     {
-        public AlignRightCommand(IDiagramViewModelBase v) : base(v, 1, double.NaN) { }
+        public AlignRightCommand(IDiagramViewModelBase viewModel) : base(viewModel, 1, double.NaN) { }
     }
 
     public class AlignTopCommand : AlignCommand
     {
-        public AlignTopCommand(IDiagramViewModelBase v) : base(v, double.NaN, 0) { }
+        public AlignTopCommand(IDiagramViewModelBase viewModel) : base(viewModel, double.NaN, 0) { }
     }
 
     public class AlignMiddleCommand : AlignCommand
     {
-        public AlignMiddleCommand(IDiagramViewModelBase v) : base(v, double.NaN, 0.5) { }
+        public AlignMiddleCommand(IDiagramViewModelBase viewModel) : base(viewModel, double.NaN, 0.5) { }
     }
 
     public class AlignBottomCommand : AlignCommand
     {
-        public AlignBottomCommand(IDiagramViewModelBase v) : base(v, double.NaN, 1) { }
+        public AlignBottomCommand(IDiagramViewModelBase viewModel) : base(viewModel, double.NaN, 1) { }
     }
 
     public class RotateSubCommand : ShapeCommand
     {
-        public RotateSubCommand(IDiagramViewModelBase v) : base(v) { }
+        public RotateSubCommand(IDiagramViewModelBase viewModel) : base(viewModel) { }
     }
 
     public class RotateClockwiseCommand : ShapeCommand
     {
-        public RotateClockwiseCommand(IDiagramViewModelBase v) : base(v, (s, p) => s.RotationAngle = (s.RotationAngle + 90) % 360) { }
+        public RotateClockwiseCommand(IDiagramViewModelBase viewModel) : base(viewModel, (shape, parameter) => shape.RotationAngle = (shape.RotationAngle + 90) % 360) { }
     }
 
     public class RotateCounterCommand : ShapeCommand
     {
-        public RotateCounterCommand(IDiagramViewModelBase v) : base(v, (s, p) => s.RotationAngle = (s.RotationAngle + 270) % 360) { }
+        public RotateCounterCommand(IDiagramViewModelBase viewModel) : base(viewModel, (shape, parameter) => shape.RotationAngle = (shape.RotationAngle + 270) % 360) { }
     }
 
     public class NudgeSubCommand : ShapeCommand
     {
-        public NudgeSubCommand(IDiagramViewModelBase v) : base(v) { }
+        public NudgeSubCommand(IDiagramViewModelBase viewModel) : base(viewModel) { }
     }
 
     public class NudgeUpCommand : NudgeCommand
     {
-        public NudgeUpCommand(IDiagramViewModelBase v) : base(v, 0, -1) { }
+        public NudgeUpCommand(IDiagramViewModelBase viewModel) : base(viewModel, 0, -1) { }
     }
 
     public class NudgeDownCommand : NudgeCommand
     {
-        public NudgeDownCommand(IDiagramViewModelBase v) : base(v, 0, 1) { }
+        public NudgeDownCommand(IDiagramViewModelBase viewModel) : base(viewModel, 0, 1) { }
     }
 
     public class NudgeLeftCommand : NudgeCommand
     {
-        public NudgeLeftCommand(IDiagramViewModelBase v) : base(v, -1, 0) { }
+        public NudgeLeftCommand(IDiagramViewModelBase viewModel) : base(viewModel, -1, 0) { }
     }
 
     public class NudgeRightCommand : NudgeCommand
     {
-        public NudgeRightCommand(IDiagramViewModelBase v) : base(v, 1, 0) { }
+        public NudgeRightCommand(IDiagramViewModelBase viewModel) : base(viewModel, 1, 0) { }
     }
 
     public class BringToFrontSubCommand : ShapeCommand
     {
-        public BringToFrontSubCommand(IDiagramViewModelBase v) : base(v) { }
+        public BringToFrontSubCommand(IDiagramViewModelBase viewModel) : base(viewModel) { }
     }
 
     public class BringForwardCommand : ShapeCommand
     {
-        public BringForwardCommand(IDiagramViewModelBase v) : base(v, (s, p) => s.ZIndex++) { }
+        public BringForwardCommand(IDiagramViewModelBase viewModel) : base(viewModel, (shape, parameter) => shape.ZIndex++) { }
     }
 
     public class BringToFrontCommand : DiagramCommand
     {
-        public BringToFrontCommand(IDiagramViewModelBase v) : base(v, (m, d, p) =>
+        public BringToFrontCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) =>
         {
-            var top = d.Items.Max(s => s.ZIndex);
-            foreach (var shape in d.SelectedItems)
+            var top = diagram.Items.Max(item => item.ZIndex);
+            foreach (var shape in diagram.SelectedItems)
             {
                 shape.ZIndex = ++top;
             }
-        }, m => Selected(m)) { }
+        }, diagramViewModel => Selected(diagramViewModel)) { }
     }
 
     public class SendToBackSubCommand : ShapeCommand
     {
-        public SendToBackSubCommand(IDiagramViewModelBase v) : base(v) { }
+        public SendToBackSubCommand(IDiagramViewModelBase viewModel) : base(viewModel) { }
     }
 
     public class SendBackwardsCommand : ShapeCommand
     {
-        public SendBackwardsCommand(IDiagramViewModelBase v) : base(v, (s, p) => s.ZIndex--) { }
+        public SendBackwardsCommand(IDiagramViewModelBase viewModel) : base(viewModel, (shape, parameter) => shape.ZIndex--) { }
     }
 
     public class SendToBackCommand : DiagramCommand
     {
-        public SendToBackCommand(IDiagramViewModelBase v) : base(v, (m, d, p) =>
+        public SendToBackCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) =>
         {
-            var bottom = d.Items.Min(s => s.ZIndex);
-            foreach (var shape in d.SelectedItems)
+            var bottom = diagram.Items.Min(item => item.ZIndex);
+            foreach (var shape in diagram.SelectedItems)
             {
                 shape.ZIndex = --bottom;
             }
-        }, m => Selected(m)) { }
+        }, diagramViewModel => Selected(diagramViewModel)) { }
     }
 
     public class GroupSubCommand : ShapeCommand
     {
-        public GroupSubCommand(IDiagramViewModelBase v) : base(v) { }
+        public GroupSubCommand(IDiagramViewModelBase viewModel) : base(viewModel) { }
     }
 
     public class GroupCommand : DiagramCommand
     {
-        public GroupCommand(IDiagramViewModelBase v) : base(v, (m, d, p) =>
+        public GroupCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) =>
         {
             var group = Guid.NewGuid().ToString();
-            foreach (var shape in d.SelectedItems)
+            foreach (var shape in diagram.SelectedItems)
             {
                 shape.Group = group;
             }
-        }, m => Selected(m, 2)) { }
+        }, diagramViewModel => Selected(diagramViewModel, 2)) { }
     }
 
     public class UngroupCommand : ShapeCommand
     {
-        public UngroupCommand(IDiagramViewModelBase v) : base(v, (s, p) => s.Group = null) { }
+        public UngroupCommand(IDiagramViewModelBase viewModel) : base(viewModel, (shape, parameter) => shape.Group = null) { }
     }
 }

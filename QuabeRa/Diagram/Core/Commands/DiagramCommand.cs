@@ -53,8 +53,8 @@ namespace QuabeRa.Diagram.Core.Commands
         /// </summary>
         protected static Brush ToBrush(object color)
         {
-            var c = (System.Drawing.Color)color;
-            return new SolidColorBrush(Color.FromArgb(c.A, c.R, c.G, c.B));
+            var picked = (System.Drawing.Color)color;
+            return new SolidColorBrush(Color.FromArgb(picked.A, picked.R, picked.G, picked.B));
         }
 
         #endregion
@@ -66,13 +66,13 @@ namespace QuabeRa.Diagram.Core.Commands
     public class ShapeCommand : DiagramCommand
     {
         public ShapeCommand(IDiagramViewModelBase viewModel, Action<RadDiagramShape, object> apply = null, int count = 1)
-            : base(viewModel, apply == null ? null : (Action<IDiagramViewModel, RadDiagram, object>)((v, d, p) =>
+            : base(viewModel, apply == null ? null : (Action<IDiagramViewModel, RadDiagram, object>)((diagramViewModel, diagram, parameter) =>
             {
-                foreach (var shape in d.SelectedItems)
+                foreach (var shape in diagram.SelectedItems)
                 {
-                    apply(shape, p);
+                    apply(shape, parameter);
                 }
-            }), v => Selected(v, count))
+            }), diagramViewModel => Selected(diagramViewModel, count))
         {
         }
     }
@@ -83,16 +83,16 @@ namespace QuabeRa.Diagram.Core.Commands
     public class AlignCommand : DiagramCommand
     {
         public AlignCommand(IDiagramViewModelBase viewModel, double across, double down)
-            : base(viewModel, (v, d, p) =>
+            : base(viewModel, (diagramViewModel, diagram, parameter) =>
             {
-                var first = d.SelectedItems[0].Bounds;
-                foreach (var shape in d.SelectedItems)
+                var first = diagram.SelectedItems[0].Bounds;
+                foreach (var shape in diagram.SelectedItems)
                 {
                     shape.Position = new Point(
                         double.IsNaN(across) ? shape.Position.X : first.X + (first.Width - shape.Width) * across,
                         double.IsNaN(down) ? shape.Position.Y : first.Y + (first.Height - shape.Height) * down);
                 }
-            }, v => Selected(v, 2))
+            }, diagramViewModel => Selected(diagramViewModel, 2))
         {
         }
     }
@@ -100,7 +100,7 @@ namespace QuabeRa.Diagram.Core.Commands
     public class NudgeCommand : ShapeCommand
     {
         public NudgeCommand(IDiagramViewModelBase viewModel, double x, double y)
-            : base(viewModel, (s, p) => s.Position = new Point(s.Position.X + x, s.Position.Y + y))
+            : base(viewModel, (shape, parameter) => shape.Position = new Point(shape.Position.X + x, shape.Position.Y + y))
         {
         }
     }
@@ -108,7 +108,7 @@ namespace QuabeRa.Diagram.Core.Commands
     public class ToolCommand : DiagramCommand
     {
         public ToolCommand(IDiagramViewModelBase viewModel, MouseTool tool)
-            : base(viewModel, (v, d, p) => d.ActiveTool = tool)
+            : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.ActiveTool = tool)
         {
         }
     }

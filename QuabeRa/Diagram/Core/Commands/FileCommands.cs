@@ -11,96 +11,96 @@ namespace QuabeRa.Diagram.Core.Commands
 {
     public class SaveDiagramCommand : DiagramCommand
     {
-        public SaveDiagramCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => m.Save()) { }
+        public SaveDiagramCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.Save()) { }
     }
 
     public class SaveDiagramAsPictureCommand : DiagramCommand
     {
-        public SaveDiagramAsPictureCommand(IDiagramViewModelBase v) : base(v, (m, d, p) =>
+        public SaveDiagramAsPictureCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) =>
         {
-            var dialog = new SaveFileDialog { Filter = "PNG Picture (*.png)|*.png", FileName = m.ViewModelObject.Name };
+            var dialog = new SaveFileDialog { Filter = "PNG Picture (*.png)|*.png", FileName = diagramViewModel.ViewModelObject.Name };
             if (dialog.ShowDialog() == true)
             {
-                File.WriteAllBytes(dialog.FileName, m.GetImage());
+                File.WriteAllBytes(dialog.FileName, diagramViewModel.GetImage());
             }
         }) { }
     }
 
     public class SaveDiagramAsClipboardCommand : DiagramCommand
     {
-        public SaveDiagramAsClipboardCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => Clipboard.SetImage(BitmapFrame.Create(new MemoryStream(m.GetImage())))) { }
+        public SaveDiagramAsClipboardCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => Clipboard.SetImage(BitmapFrame.Create(new MemoryStream(diagramViewModel.GetImage())))) { }
     }
 
     public class SaveDiagramAsSubCommand : DiagramCommand
     {
-        public SaveDiagramAsSubCommand(IDiagramViewModelBase v) : base(v) { }
+        public SaveDiagramAsSubCommand(IDiagramViewModelBase viewModel) : base(viewModel) { }
     }
 
     public class SaveDiagramAsProjectCommand : DiagramCommand
     {
-        public SaveDiagramAsProjectCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => m.SaveAsProject()) { }
+        public SaveDiagramAsProjectCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.SaveAsProject()) { }
     }
 
     public class PrintDiagramCommand : DiagramCommand
     {
-        public PrintDiagramCommand(IDiagramViewModelBase v) : base(v, (m, d, p) =>
+        public PrintDiagramCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) =>
         {
             var dialog = new PrintDialog();
             if (dialog.ShowDialog() == true)
             {
-                dialog.PrintVisual(d, m.ViewModelObject.Name);
+                dialog.PrintVisual(diagram, diagramViewModel.ViewModelObject.Name);
             }
         }) { }
     }
 
     public class RefreshDiagramCommand : DiagramCommand
     {
-        public RefreshDiagramCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => m.Refresh()) { }
+        public RefreshDiagramCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.Refresh()) { }
     }
 
     public class EditDiagramCommand : DiagramCommand
     {
-        public EditDiagramCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => m.Edit()) { }
+        public EditDiagramCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.Edit()) { }
     }
 
     public class PasteDiagramCommand : DiagramCommand
     {
-        public PasteDiagramCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => d.Paste()) { }
+        public PasteDiagramCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.Paste()) { }
     }
 
     public class CopyDiagramCommand : DiagramCommand
     {
-        public CopyDiagramCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => d.Copy(), m => Selected(m)) { }
+        public CopyDiagramCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.Copy(), diagramViewModel => Selected(diagramViewModel)) { }
     }
 
     public class PanCommand : ToolCommand
     {
-        public PanCommand(IDiagramViewModelBase v) : base(v, MouseTool.PanTool) { }
+        public PanCommand(IDiagramViewModelBase viewModel) : base(viewModel, MouseTool.PanTool) { }
     }
 
     public class SelectToolCommand : ToolCommand
     {
-        public SelectToolCommand(IDiagramViewModelBase v) : base(v, MouseTool.PointerTool) { }
+        public SelectToolCommand(IDiagramViewModelBase viewModel) : base(viewModel, MouseTool.PointerTool) { }
     }
 
     public class EnableTextToolCommand : ToolCommand
     {
-        public EnableTextToolCommand(IDiagramViewModelBase v) : base(v, MouseTool.TextTool) { }
+        public EnableTextToolCommand(IDiagramViewModelBase viewModel) : base(viewModel, MouseTool.TextTool) { }
     }
 
     public class PencilToolCommand : ToolCommand
     {
-        public PencilToolCommand(IDiagramViewModelBase v) : base(v, MouseTool.PencilTool) { }
+        public PencilToolCommand(IDiagramViewModelBase viewModel) : base(viewModel, MouseTool.PencilTool) { }
     }
 
     public class PathToolCommand : ToolCommand
     {
-        public PathToolCommand(IDiagramViewModelBase v) : base(v, MouseTool.PathTool) { }
+        public PathToolCommand(IDiagramViewModelBase viewModel) : base(viewModel, MouseTool.PathTool) { }
     }
 
     public class ConnectorToolCommand : ToolCommand
     {
-        public ConnectorToolCommand(IDiagramViewModelBase v) : base(v, MouseTool.ConnectorTool) { }
+        public ConnectorToolCommand(IDiagramViewModelBase viewModel) : base(viewModel, MouseTool.ConnectorTool) { }
     }
 
     /// <summary>
@@ -108,30 +108,30 @@ namespace QuabeRa.Diagram.Core.Commands
     /// </summary>
     public class EnableImageToolCommand : DiagramCommand
     {
-        public EnableImageToolCommand(IDiagramViewModelBase v) : base(v, (m, d, p) =>
+        public EnableImageToolCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) =>
         {
             var dialog = new OpenFileDialog { Filter = "Pictures|*.png;*.jpg;*.jpeg;*.bmp;*.gif" };
             if (dialog.ShowDialog() == true)
             {
                 var picture = new BitmapImage(new Uri(dialog.FileName));
-                d.Items.Add(new RadDiagramShape { Content = new Image { Source = picture }, Width = picture.Width, Height = picture.Height });
+                diagram.Items.Add(new RadDiagramShape { Content = new Image { Source = picture }, Width = picture.Width, Height = picture.Height });
             }
         }) { }
     }
 
     public class ZoomSubCommand : DiagramCommand
     {
-        public ZoomSubCommand(IDiagramViewModelBase v) : base(v) { }
+        public ZoomSubCommand(IDiagramViewModelBase viewModel) : base(viewModel) { }
     }
 
     public class ZoomInCommand : DiagramCommand
     {
-        public ZoomInCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => d.Zoom *= 1.25) { }
+        public ZoomInCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.Zoom *= 1.25) { }
     }
 
     public class ZoomOutCommand : DiagramCommand
     {
-        public ZoomOutCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => d.Zoom /= 1.25) { }
+        public ZoomOutCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.Zoom /= 1.25) { }
     }
 
     /// <summary>
@@ -139,7 +139,7 @@ namespace QuabeRa.Diagram.Core.Commands
     /// </summary>
     public class DiagramScreenShotEnableCommand : DiagramCommand
     {
-        public DiagramScreenShotEnableCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => m.StartScreenShots(), m => !m.IsRecording) { }
+        public DiagramScreenShotEnableCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.StartScreenShots(), diagramViewModel => !diagramViewModel.IsRecording) { }
     }
 
     /// <summary>
@@ -147,6 +147,6 @@ namespace QuabeRa.Diagram.Core.Commands
     /// </summary>
     public class DiagramStopScreenShotCommand : DiagramCommand
     {
-        public DiagramStopScreenShotCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => m.StopScreenShots(), m => m.IsRecording) { }
+        public DiagramStopScreenShotCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.StopScreenShots(), diagramViewModel => diagramViewModel.IsRecording) { }
     }
 }

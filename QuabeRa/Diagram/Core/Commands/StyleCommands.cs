@@ -8,32 +8,32 @@ namespace QuabeRa.Diagram.Core.Commands
 {
     public class ShowShapeStylePageCommand : ShapeCommand
     {
-        public ShowShapeStylePageCommand(IDiagramViewModelBase v) : base(v) { }
+        public ShowShapeStylePageCommand(IDiagramViewModelBase viewModel) : base(viewModel) { }
     }
 
     public class ShapeStyleChangeCommand : ShapeCommand
     {
-        public ShapeStyleChangeCommand(IDiagramViewModelBase v) : base(v, (s, p) => s.Style = (Style)p) { }
+        public ShapeStyleChangeCommand(IDiagramViewModelBase viewModel) : base(viewModel, (shape, parameter) => shape.Style = (Style)parameter) { }
     }
 
     public class ShapeFillColorCommand : ShapeCommand
     {
-        public ShapeFillColorCommand(IDiagramViewModelBase v) : base(v, (s, p) => s.Background = ToBrush(p)) { }
+        public ShapeFillColorCommand(IDiagramViewModelBase viewModel) : base(viewModel, (shape, parameter) => shape.Background = ToBrush(parameter)) { }
     }
 
     public class StrokeColorCommand : ShapeCommand
     {
-        public StrokeColorCommand(IDiagramViewModelBase v) : base(v, (s, p) => s.BorderBrush = ToBrush(p)) { }
+        public StrokeColorCommand(IDiagramViewModelBase viewModel) : base(viewModel, (shape, parameter) => shape.BorderBrush = ToBrush(parameter)) { }
     }
 
     public class ShowShapeShadowListCommand : ShapeCommand
     {
-        public ShowShapeShadowListCommand(IDiagramViewModelBase v) : base(v) { }
+        public ShowShapeShadowListCommand(IDiagramViewModelBase viewModel) : base(viewModel) { }
     }
 
     public class ShowShapeGlowListCommand : ShapeCommand
     {
-        public ShowShapeGlowListCommand(IDiagramViewModelBase v) : base(v) { }
+        public ShowShapeGlowListCommand(IDiagramViewModelBase viewModel) : base(viewModel) { }
     }
 
     /// <summary>
@@ -41,96 +41,96 @@ namespace QuabeRa.Diagram.Core.Commands
     /// </summary>
     public class ShapeDropShadowCommand : ShapeCommand
     {
-        public ShapeDropShadowCommand(IDiagramViewModelBase v) : base(v, (s, p) => s.Effect = (Effect)p) { }
+        public ShapeDropShadowCommand(IDiagramViewModelBase viewModel) : base(viewModel, (shape, parameter) => shape.Effect = (Effect)parameter) { }
     }
 
     public class ShowEdgeCommand : ShapeCommand
     {
-        public ShowEdgeCommand(IDiagramViewModelBase v) : base(v) { }
+        public ShowEdgeCommand(IDiagramViewModelBase viewModel) : base(viewModel) { }
     }
 
     public class ShapeBlurEffectCommand : ShapeCommand
     {
-        public ShapeBlurEffectCommand(IDiagramViewModelBase v) : base(v, (s, p) => s.Effect = (Effect)p) { }
+        public ShapeBlurEffectCommand(IDiagramViewModelBase viewModel) : base(viewModel, (shape, parameter) => shape.Effect = (Effect)parameter) { }
     }
 
     public class ShowBorderListCommand : ShapeCommand
     {
-        public ShowBorderListCommand(IDiagramViewModelBase v) : base(v) { }
+        public ShowBorderListCommand(IDiagramViewModelBase viewModel) : base(viewModel) { }
     }
 
     public class ShapeStrokeWeightCommand : ShapeCommand
     {
-        public ShapeStrokeWeightCommand(IDiagramViewModelBase v) : base(v, (s, p) => s.BorderThickness = new Thickness((double)p)) { }
+        public ShapeStrokeWeightCommand(IDiagramViewModelBase viewModel) : base(viewModel, (shape, parameter) => shape.BorderThickness = new Thickness((double)parameter)) { }
     }
 
     public class ShapeStrokeTypeCommand : ShapeCommand
     {
-        public ShapeStrokeTypeCommand(IDiagramViewModelBase v) : base(v, (s, p) => s.StrokeDashArray = (DoubleCollection)p) { }
+        public ShapeStrokeTypeCommand(IDiagramViewModelBase viewModel) : base(viewModel, (shape, parameter) => shape.StrokeDashArray = (DoubleCollection)parameter) { }
     }
 
     public class ChangeHorizontalRulersCommand : DiagramCommand
     {
-        public ChangeHorizontalRulersCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => m.IsHorizontalRulerVisible = Equals(p, true), value: m => m.IsHorizontalRulerVisible) { }
+        public ChangeHorizontalRulersCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.IsHorizontalRulerVisible = Equals(parameter, true), value: diagramViewModel => diagramViewModel.IsHorizontalRulerVisible) { }
     }
 
     public class ChangeVerticalRulersCommand : DiagramCommand
     {
-        public ChangeVerticalRulersCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => m.IsVerticalRulerVisible = Equals(p, true), value: m => m.IsVerticalRulerVisible) { }
+        public ChangeVerticalRulersCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.IsVerticalRulerVisible = Equals(parameter, true), value: diagramViewModel => diagramViewModel.IsVerticalRulerVisible) { }
     }
 
     public class ShowGridCommand : DiagramCommand
     {
-        public ShowGridCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => d.IsGridVisible = Equals(p, true), value: m => m.Diagram.IsGridVisible) { }
+        public ShowGridCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.IsGridVisible = Equals(parameter, true), value: diagramViewModel => diagramViewModel.Diagram.IsGridVisible) { }
     }
 
     public class SetGridCellWidthCommand : DiagramCommand
     {
-        public SetGridCellWidthCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => d.CellWidth = Convert.ToDouble(p), value: m => m.Diagram.CellWidth) { }
+        public SetGridCellWidthCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.CellWidth = Convert.ToDouble(parameter), value: diagramViewModel => diagramViewModel.Diagram.CellWidth) { }
     }
 
     public class SetGridCellHeightCommand : DiagramCommand
     {
-        public SetGridCellHeightCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => d.CellHeight = Convert.ToDouble(p), value: m => m.Diagram.CellHeight) { }
+        public SetGridCellHeightCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.CellHeight = Convert.ToDouble(parameter), value: diagramViewModel => diagramViewModel.Diagram.CellHeight) { }
     }
 
     public class PageBackgroundColorSubCommand : DiagramCommand
     {
-        public PageBackgroundColorSubCommand(IDiagramViewModelBase v) : base(v) { }
+        public PageBackgroundColorSubCommand(IDiagramViewModelBase viewModel) : base(viewModel) { }
     }
 
     public class PageBackgroundColorCommand : DiagramCommand
     {
-        public PageBackgroundColorCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => d.Background = ToBrush(p)) { }
+        public PageBackgroundColorCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.Background = ToBrush(parameter)) { }
     }
 
     public class GridLineColorSubCommand : DiagramCommand
     {
-        public GridLineColorSubCommand(IDiagramViewModelBase v) : base(v) { }
+        public GridLineColorSubCommand(IDiagramViewModelBase viewModel) : base(viewModel) { }
     }
 
     public class GridLineColorCommand : DiagramCommand
     {
-        public GridLineColorCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => d.GridLineStroke = ToBrush(p)) { }
+        public GridLineColorCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.GridLineStroke = ToBrush(parameter)) { }
     }
 
     public class SnapToGridCommand : DiagramCommand
     {
-        public SnapToGridCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => d.IsSnapToGridEnabled = Equals(p, true), value: m => m.Diagram.IsSnapToGridEnabled) { }
+        public SnapToGridCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.IsSnapToGridEnabled = Equals(parameter, true), value: diagramViewModel => diagramViewModel.Diagram.IsSnapToGridEnabled) { }
     }
 
     public class SnapToItemsCommand : DiagramCommand
     {
-        public SnapToItemsCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => d.IsSnapToItemsEnabled = Equals(p, true), value: m => m.Diagram.IsSnapToItemsEnabled) { }
+        public SnapToItemsCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.IsSnapToItemsEnabled = Equals(parameter, true), value: diagramViewModel => diagramViewModel.Diagram.IsSnapToItemsEnabled) { }
     }
 
     public class ShowShapeToolboxCommand : DiagramCommand
     {
-        public ShowShapeToolboxCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => m.IsGalleryEnabled = Equals(p, true), value: m => m.IsGalleryEnabled) { }
+        public ShowShapeToolboxCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.IsGalleryEnabled = Equals(parameter, true), value: diagramViewModel => diagramViewModel.IsGalleryEnabled) { }
     }
 
     public class CustomizeShapeToolboxCommand : DiagramCommand
     {
-        public CustomizeShapeToolboxCommand(IDiagramViewModelBase v) : base(v, (m, d, p) => m.CustomizeGallery(), m => m.IsGalleryEnabled) { }
+        public CustomizeShapeToolboxCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.CustomizeGallery(), diagramViewModel => diagramViewModel.IsGalleryEnabled) { }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using QuabeRa.Commands;
@@ -10,7 +11,7 @@ using QuabeRa.Diagram.Documents.Models;
 namespace QuabeRa.Diagram.Documents.Commands
 {
     /// <summary>
-    /// Attaches a new stored document of its kind to the selected shapes.
+    /// Attaches a new stored document of its kind (holding a file the user picks) to the selected shapes.
     /// </summary>
     public abstract class AddDocumentCommand : CommandBase<IDocumentModuleViewModel>
     {
@@ -79,13 +80,14 @@ namespace QuabeRa.Diagram.Documents.Commands
     }
 
     /// <summary>
-    /// Shows the attached documents group while the selected shapes carry documents; the group is never run.
+    /// Shows the attached documents group while the selected shapes carry documents that are found (a missing
+    /// one is null and gets no gallery item); the group is never run.
     /// </summary>
     public class ShowAvailableDocumentGroupCommand : CommandBase<IDocumentModuleViewModel>
     {
         public ShowAvailableDocumentGroupCommand(IDocumentModuleViewModel viewModel) : base(viewModel) { }
 
-        public override bool CanExecute() => ViewModel.SelectedDocuments.Count > 0;
+        public override bool CanExecute() => ViewModel.SelectedDocuments.Any(document => document != null);
 
         public override void Execute(object parameter) { }
     }

@@ -1,10 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Markup;
+using System.Windows.Media;
+using System.Windows.Media.Effects;
+using System.Windows.Media.Imaging;
 using DevExpress.Mvvm;
 using DevExpress.XtraEditors;
 using QuabeRa.Commands.Interfaces;
@@ -155,7 +160,8 @@ namespace QuabeRa.Diagram.Documents.ViewModels
         public abstract void SaveAsProject();
 
         /// <summary>
-        /// Writes the shapes (with their documents) and a thumbnail into the diagram and commits its session.
+        /// Writes the shapes (with their look and documents), the page settings and a thumbnail into the diagram
+        /// and commits its session.
         /// </summary>
         public void Save()
         {
@@ -168,8 +174,25 @@ namespace QuabeRa.Diagram.Documents.ViewModels
                 node.Width = s.Width;
                 node.Height = s.Height;
                 node.Text = s.Content as string;
+                node.Rotation = s.RotationAngle;
+                node.ZIndex = s.ZIndex;
+                node.Group = s.Group;
+                node.Style = DiagramControl.Resources.Keys.Cast<object>().FirstOrDefault(k => DiagramControl.Resources[k] == s.Style) as string;
+                node.Fill = s.ReadLocalValue(Control.BackgroundProperty) is Brush fill ? fill.ToString(CultureInfo.InvariantCulture) : null;
+                node.Stroke = s.ReadLocalValue(Control.BorderBrushProperty) is Brush stroke ? stroke.ToString(CultureInfo.InvariantCulture) : null;
+                node.StrokeThickness = s.ReadLocalValue(Control.BorderThicknessProperty) is Thickness thickness ? thickness.Left : (double?)null;
+                node.Dash = s.StrokeDashArray?.ToString(CultureInfo.InvariantCulture);
+                node.Effect = s.Effect == null ? null : XamlWriter.Save(s.Effect);
+                node.Picture = (s.Content as Image)?.Source is BitmapSource picture ? Convert.ToBase64String(DiagramRenderer.ToPng(picture)) : null;
                 return node;
             }));
+            graphSource.Background = Diagram.ReadLocalValue(Control.BackgroundProperty) is Brush background ? background.ToString(CultureInfo.InvariantCulture) : null;
+            graphSource.GridVisible = Diagram.IsGridVisible;
+            graphSource.CellWidth = Diagram.CellWidth;
+            graphSource.CellHeight = Diagram.CellHeight;
+            graphSource.GridColor = Diagram.GridLineStroke?.ToString(CultureInfo.InvariantCulture);
+            graphSource.SnapToGrid = Diagram.IsSnapToGridEnabled;
+            graphSource.SnapToItems = Diagram.IsSnapToItemsEnabled;
             DiagramData.Content = graphSource.Save();
             DiagramData.Thumbnail = GetImage();
             DiagramData.Save();
@@ -233,11 +256,27 @@ namespace QuabeRa.Diagram.Documents.ViewModels
             CloseDialog();
         }
 
+        /// <summary>
+        /// A document of a file kind holds the file the user picks (none picked adds nothing); a diagram
+        /// document is a new diagram.
+        /// </summary>
         public void AddDocument(ContentTypeEnum contentType)
         {
+            string fileName = null;
+            if (contentType != ContentTypeEnum.Diagram)
+            {
+                using (var dialog = new WinForms.OpenFileDialog { Filter = DocumentService.GetFileFilter(contentType) })
+                {
+                    if (dialog.ShowDialog() != WinForms.DialogResult.OK)
+                    {
+                        return;
+                    }
+                    fileName = dialog.FileName;
+                }
+            }
             foreach (var shape in Diagram.SelectedItems)
             {
-                Node(shape).Documents.Add(DocumentService.AddDocument(DiagramData.Session, contentType));
+                Node(shape).Documents.Add(DocumentService.AddDocument(DiagramData.Session, contentType, fileName));
             }
             OnPropertyChanged(nameof(SelectedDocuments));
         }
@@ -282,9 +321,54 @@ namespace QuabeRa.Diagram.Documents.ViewModels
             graphSource.Load(DiagramData.Content);
             Diagram.SelectedItems.Clear();
             Diagram.Items.Clear();
+            SetBrush(Diagram, Control.BackgroundProperty, graphSource.Background);
+            Diagram.IsGridVisible = graphSource.GridVisible ?? Diagram.IsGridVisible;
+            Diagram.CellWidth = graphSource.CellWidth ?? Diagram.CellWidth;
+            Diagram.CellHeight = graphSource.CellHeight ?? Diagram.CellHeight;
+            Diagram.GridLineStroke = graphSource.GridColor == null ? Diagram.GridLineStroke : (Brush)new BrushConverter().ConvertFromInvariantString(graphSource.GridColor);
+            Diagram.IsSnapToGridEnabled = graphSource.SnapToGrid ?? Diagram.IsSnapToGridEnabled;
+            Diagram.IsSnapToItemsEnabled = graphSource.SnapToItems ?? Diagram.IsSnapToItemsEnabled;
             foreach (var node in graphSource.Items)
             {
-                Diagram.Items.Add(new RadDiagramShape { Position = new Point(node.X, node.Y), Width = node.Width, Height = node.Height, Content = node.Text, DataContext = node });
+                var shape = new RadDiagramShape
+                {
+                    Position = new Point(node.X, node.Y),
+                    Width = node.Width,
+                    Height = node.Height,
+                    Content = node.Picture == null ? node.Text : (object)new Image { Source = BitmapFrame.Create(new MemoryStream(Convert.FromBase64String(node.Picture))) },
+                    DataContext = node,
+                    RotationAngle = node.Rotation,
+                    ZIndex = node.ZIndex,
+                    Group = node.Group,
+                    StrokeDashArray = node.Dash == null ? null : DoubleCollection.Parse(node.Dash),
+                    Effect = node.Effect == null ? null : (Effect)XamlReader.Parse(node.Effect)
+                };
+                if (node.Style != null)
+                {
+                    shape.Style = GetStyle(node.Style);
+                }
+                SetBrush(shape, Control.BackgroundProperty, node.Fill);
+                SetBrush(shape, Control.BorderBrushProperty, node.Stroke);
+                if (node.StrokeThickness.HasValue)
+                {
+                    shape.BorderThickness = new Thickness(node.StrokeThickness.Value);
+                }
+                Diagram.Items.Add(shape);
+            }
+        }
+
+        /// <summary>
+        /// Sets the colour (as "#AARRGGBB") on the element itself; null leaves the style's or default colour.
+        /// </summary>
+        private static void SetBrush(DependencyObject element, DependencyProperty property, string color)
+        {
+            if (color == null)
+            {
+                element.ClearValue(property);
+            }
+            else
+            {
+                element.SetValue(property, new BrushConverter().ConvertFromInvariantString(color));
             }
         }
 

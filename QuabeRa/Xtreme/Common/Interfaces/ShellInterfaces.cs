@@ -20,6 +20,7 @@ namespace QuabeRa.Xtreme.Common.Interfaces
         bool IsViewer { get; }
         bool IsModuleLoaded(Type moduleType);
         IModule GetModule(Type moduleType);
+        IModule GetLoadedModule(object parameter);
         void ShowModule(IModule module);
     }
 

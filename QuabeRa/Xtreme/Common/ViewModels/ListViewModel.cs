@@ -55,16 +55,21 @@ namespace QuabeRa.Xtreme.Common.ViewModels
         }
 
         /// <summary>
-        /// Shows the selected object in the default module.
+        /// Shows the selected object in the default module; the module that already shows it (with the
+        /// documents opened from it) is shown again.
         /// </summary>
         public void Open()
         {
             if (SelectedItem != null)
             {
                 var mainViewModel = (IMainViewModel)ParentViewModel;
-                var module = TypeRepository.GetItem<IDefaultModule>();
-                ((IModuleDetailViewModel)module.ViewModel).ReadOnly = mainViewModel.IsViewer;
-                ViewModelHelper.SetModuleParameters(module, mainViewModel, SelectedItem);
+                var module = mainViewModel.GetLoadedModule(SelectedItem);
+                if (module == null)
+                {
+                    module = TypeRepository.GetItem<IDefaultModule>();
+                    ((IModuleDetailViewModel)module.ViewModel).ReadOnly = mainViewModel.IsViewer;
+                    ViewModelHelper.SetModuleParameters(module, mainViewModel, SelectedItem);
+                }
                 mainViewModel.ShowModule(module);
             }
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Mvvm;
 using DevExpress.XtraBars.Ribbon;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.Xtreme.Common.Interfaces;
@@ -50,6 +51,14 @@ namespace QuabeRa.Xtreme.Common.ViewModels
         public IModule GetModule(Type moduleType)
         {
             return modules.FirstOrDefault(moduleType.IsInstanceOfType);
+        }
+
+        /// <summary>
+        /// The loaded module whose view model shows <paramref name="parameter"/> (a stored object), or null.
+        /// </summary>
+        public IModule GetLoadedModule(object parameter)
+        {
+            return modules.FirstOrDefault(m => m.ViewModel is ISupportParameter support && support.Parameter == parameter);
         }
 
         /// <summary>

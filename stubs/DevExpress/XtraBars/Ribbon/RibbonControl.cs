@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Ribbon.Gallery;
@@ -281,15 +282,15 @@ namespace DevExpress.XtraBars.Ribbon
             ToolStripDropDown menu = popup != null ? new ToolStripDropDown { Padding = Padding.Empty } : new ContextMenuStrip();
             if (sub != null)
             {
-                Fill(menu.Items, sub.LinksPersistInfo.Select(l => l.Item), null);
+                Fill(owner, menu.Items, sub.LinksPersistInfo.Select(l => l.Item), null);
             }
             else if (galleryItem != null)
             {
-                Fill(menu.Items, Enumerable.Empty<BarItem>(), galleryItem.Gallery);
+                Fill(owner, menu.Items, Enumerable.Empty<BarItem>(), galleryItem.Gallery);
             }
             else if (dropDown is GalleryDropDown)
             {
-                Fill(menu.Items, ((GalleryDropDown)dropDown).ItemLinks, ((GalleryDropDown)dropDown).Gallery);
+                Fill(owner, menu.Items, ((GalleryDropDown)dropDown).ItemLinks, ((GalleryDropDown)dropDown).Gallery);
             }
             else if (popup != null)
             {
@@ -303,9 +304,17 @@ namespace DevExpress.XtraBars.Ribbon
                 return;
             }
 
-            // Disposed once closed (Mono's finalizers fail at exit otherwise), keeping the reusable popup.
+            // Disposed once closed (Mono's finalizers fail at exit otherwise), keeping the reusable popup. Mono
+            // keeps a drop-down closed by code (a picked colour) as its keyboard capture, which the next click
+            // reads: that is released first.
             menu.Closed += (s, e) => menu.BeginInvoke((Action)(() =>
             {
+                var capture = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.NonPublic | BindingFlags.Static);
+                if (capture != null && capture.GetValue(null) == menu)
+                {
+                    capture.SetValue(null, null);
+                }
+
                 menu.Items.Clear();
                 menu.Controls.Remove(popup);
                 menu.Dispose();
@@ -313,7 +322,8 @@ namespace DevExpress.XtraBars.Ribbon
             menu.Show(owner, new Point(0, owner.Height));
         }
 
-        private static void Fill(ToolStripItemCollection target, IEnumerable<BarItem> items, RibbonGallery gallery)
+        /// <summary>Menu entries for a gallery's items and for links; an entry whose item has its own drop-down opens it below the owner.</summary>
+        private static void Fill(Control owner, ToolStripItemCollection target, IEnumerable<BarItem> items, RibbonGallery gallery)
         {
             foreach (GalleryItem galleryItem in gallery != null ? gallery.Groups.SelectMany(g => g.Items) : Enumerable.Empty<GalleryItem>())
             {
@@ -322,14 +332,28 @@ namespace DevExpress.XtraBars.Ribbon
 
             foreach (BarItem item in items.Where(i => i.Visibility != BarItemVisibility.Never))
             {
-                var menuItem = new ToolStripMenuItem(Caption(item), null, (s, e) => item.PerformClick())
+                var menuItem = new ToolStripMenuItem(Caption(item), null, (s, e) =>
+                {
+                    item.PerformClick();
+                    if ((item as BarButtonItem)?.DropDownControl != null)
+                    {
+                        // Opened once this menu has closed (Mono fails on a drop-down opened from a closing one).
+                        owner.BeginInvoke((Action)(() =>
+                        {
+                            if (!owner.IsDisposed)
+                            {
+                                ShowDropDown(owner, item);
+                            }
+                        }));
+                    }
+                })
                 {
                     Enabled = item.Enabled,
                     Checked = (item as BarCheckItem)?.Checked == true
                 };
                 if (item is BarSubItem)
                 {
-                    Fill(menuItem.DropDownItems, ((BarSubItem)item).LinksPersistInfo.Select(l => l.Item), null);
+                    Fill(owner, menuItem.DropDownItems, ((BarSubItem)item).LinksPersistInfo.Select(l => l.Item), null);
                 }
 
                 target.Add(menuItem);
