@@ -301,7 +301,10 @@ namespace DiagramXtreme.Tests
             Assert.Equal(Color.Red.ToArgb(), page.GetPixel(page.Width / 2, page.Height / 4).ToArgb());
             Assert.Equal(Color.White.ToArgb(), page.GetPixel(page.Width / 2, page.Height - 20).ToArgb());
 
+            // The Print button asks for the printer, then prints there (the local PDF printer).
             string dialogText = null;
+            bool? toPreview = null;
+            document.EndPrint += (s, e) => toPreview = document.PrintController.IsPreview;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -310,11 +313,12 @@ namespace DiagramXtreme.Tests
                 {
                     timer.Stop();
                     dialogText = dialog.Text;
-                    dialog.Close();
+                    dialog.AcceptButton.PerformClick();
                 }
             };
             timer.Start();
             printControl.Controls.OfType<Button>().Single(b => b.Text == "Print").PerformClick();
+            Assert.False(toPreview);
             Assert.Equal("Print", dialogText);
         }
     }

@@ -51,6 +51,8 @@ namespace QuabeRa.ModuleBase.Controls
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
+                    // The preview leaves its own controller on the document.
+                    document.PrintController = new StandardPrintController();
                     document.Print();
                 }
             }
