@@ -23,6 +23,8 @@ namespace DevExpress.Xpo
         internal readonly List<XPBaseObject> Objects = new List<XPBaseObject>();
         private readonly string path;
         private readonly string profile;
+        private DateTime readTime;
+        private long readLength;
 
         #endregion
 
@@ -108,15 +110,19 @@ namespace DevExpress.Xpo
         #region Private Methods
 
         /// <summary>
-        /// Takes in what the file holds now: objects stored since appear, objects no longer stored are
-        /// dropped, the others take the stored values; an object this session has changed keeps its own state.
+        /// Takes in what the file holds now, when it has changed since it was last read: objects stored since
+        /// appear, objects no longer stored are dropped, the others take the stored values; an object this
+        /// session has changed keeps its own state.
         /// </summary>
         private void Read()
         {
-            if (!File.Exists(path))
+            var file = new FileInfo(path);
+            if (!file.Exists || (file.LastWriteTimeUtc == readTime && file.Length == readLength))
             {
                 return;
             }
+            readTime = file.LastWriteTimeUtc;
+            readLength = file.Length;
             var known = new Dictionary<string, XPBaseObject>();
             foreach (var item in Objects.Where(o => o.Persistent))
             {

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress splash screens: only the members this project calls.
 using System;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 namespace DevExpress.XtraSplashScreen
@@ -12,7 +13,10 @@ namespace DevExpress.XtraSplashScreen
         }
     }
 
-    /// <summary>Shows one splash form at a time on the calling thread; Default is null while none is shown.</summary>
+    /// <summary>
+    /// Shows one splash form at a time on the calling thread (painted as it is shown and as commands reach it);
+    /// Default is null while none is shown.
+    /// </summary>
     public class SplashScreenManager
     {
         private readonly SplashScreen form;
@@ -31,7 +35,7 @@ namespace DevExpress.XtraSplashScreen
             CloseForm();
             Default = new SplashScreenManager((SplashScreen)Activator.CreateInstance(splashFormType));
             Default.form.Show();
-            Default.form.Refresh();
+            Application.DoEvents();
         }
 
         public static void CloseForm()
@@ -43,7 +47,7 @@ namespace DevExpress.XtraSplashScreen
         public void SendCommand(Enum cmd, object arg)
         {
             form.ProcessCommand(cmd, arg);
-            form.Refresh();
+            Application.DoEvents();
         }
     }
 }
