@@ -66,10 +66,10 @@ namespace DiagramXtreme.UI.Modules
             base.OnVisibleChanged(e);
             if (Visible)
             {
-                var mainViewModel = ((ISupportParentViewModel)viewModel).ParentViewModel as IMainViewModel;
+                var mainViewModel = (IMainViewModel)((ISupportParentViewModel)viewModel).ParentViewModel;
                 foreach (var item in editItems)
                 {
-                    item.Visibility = mainViewModel != null && mainViewModel.IsViewer ? BarItemVisibility.Never : BarItemVisibility.Always;
+                    item.Visibility = mainViewModel.IsViewer ? BarItemVisibility.Never : BarItemVisibility.Always;
                 }
                 RefreshList();
             }

@@ -66,7 +66,7 @@ namespace QuabeRa.Diagram.Documents
         /// diagram), holding the name and bytes of <paramref name="fileName"/> when one is given, and
         /// returns the reference a shape keeps.
         /// </summary>
-        public ShapeDocument AddDocument(Session session, ContentTypeEnum contentType, string fileName = null)
+        public ShapeDocument AddDocument(Session session, ContentTypeEnum contentType, string fileName)
         {
             var document = (ModuleObjectBase)Activator.CreateInstance(ModuleService.GetObjectType(contentType), session);
             document.Name = fileName == null ? contentType + " document" : Path.GetFileName(fileName);

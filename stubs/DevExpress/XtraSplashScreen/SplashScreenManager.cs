@@ -32,7 +32,6 @@ namespace DevExpress.XtraSplashScreen
 
         public static void ShowForm(Type splashFormType)
         {
-            CloseForm();
             Default = new SplashScreenManager((SplashScreen)Activator.CreateInstance(splashFormType));
             Default.form.Show();
             Application.DoEvents();
