@@ -24,7 +24,13 @@ namespace DiagramXtreme.UI
             FormBorderStyle = FormBorderStyle.None;
             StartPosition = FormStartPosition.CenterScreen;
             Size = new Size(400, 160);
-            Controls.Add(new Label { Text = Application.ProductName, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Font = new Font(Font.FontFamily, 20) });
+            Controls.Add(new Label
+            {
+                Text = Application.ProductName,
+                Dock = DockStyle.Fill,
+                TextAlign = ContentAlignment.MiddleCenter,
+                Font = new Font(Font.FontFamily, 20)
+            });
             Controls.Add(progress);
         }
 

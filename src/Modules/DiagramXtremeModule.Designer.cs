@@ -1989,6 +1989,7 @@ namespace DiagramXtreme.UI.Modules
             this.groupShow.ItemLinks.Add(this.iHRulers);
             this.groupShow.ItemLinks.Add(this.iGrid, true);
             this.groupShow.ItemLinks.Add(this.iShapeGallery);
+            this.groupShow.ItemLinks.Add(this.iShapeGalleryCustomization);
             this.groupShow.Name = "groupShow";
             this.groupShow.Text = "Show";
             // 

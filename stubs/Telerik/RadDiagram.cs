@@ -19,7 +19,7 @@ namespace Telerik.Windows.Controls
     }
 
     /// <summary>
-    /// The diagram surface; its shapes, selection and settings are plain state.
+    /// The diagram surface; its shapes, connections, selection and settings are plain state.
     /// </summary>
     public class RadDiagram : Control
     {
@@ -27,6 +27,7 @@ namespace Telerik.Windows.Controls
 
         public ObservableCollection<RadDiagramShape> Items { get; } = new ObservableCollection<RadDiagramShape>();
         public ObservableCollection<RadDiagramShape> SelectedItems { get; } = new ObservableCollection<RadDiagramShape>();
+        public ObservableCollection<RadDiagramConnection> Connections { get; } = new ObservableCollection<RadDiagramConnection>();
         public double Zoom { get; set; } = 1;
         public MouseTool ActiveTool { get; set; }
         public bool IsGridVisible { get; set; } = true;
@@ -70,7 +71,16 @@ namespace Telerik.Windows.Controls
         public int ZIndex { get; set; }
         public string Group { get; set; }
         public DoubleCollection StrokeDashArray { get; set; }
+        public Geometry Geometry { get; set; }
         public Rect Bounds => new Rect(Position, new Size(Width, Height));
+    }
+
+    public class RadDiagramConnection : ContentControl
+    {
+        public RadDiagramShape Source { get; set; }
+        public RadDiagramShape Target { get; set; }
+        public Point StartPoint { get; set; }
+        public Point EndPoint { get; set; }
     }
 
     public class RadDiagramRuler : Control

@@ -45,7 +45,11 @@ namespace DiagramXtreme.Tests
                 foreach (var document in documents)
                 {
                     document.Save();
-                    shape.Documents.Add(new ShapeDocument { Id = document.Oid, ContentType = document is PdfDocumentObject ? ContentTypeEnum.Pdf : ContentTypeEnum.Word });
+                    shape.Documents.Add(new ShapeDocument
+                    {
+                        Id = document.Oid,
+                        ContentType = document is PdfDocumentObject ? ContentTypeEnum.Pdf : ContentTypeEnum.Word
+                    });
                 }
                 graph.Items.Add(shape);
             }

@@ -71,8 +71,9 @@ namespace DiagramXtreme.Tests
         private static string Content(string text, Guid document)
         {
             var graphSource = new DocumentGraphSource { Background = "#FFFFFFFF" };
-            graphSource.Items.Add(new DocumentShape { Text = text });
+            graphSource.Items.Add(new DocumentShape { Id = text, Text = text, Geometry = "M0,0L10,10" });
             graphSource.Items[0].Documents.Add(new ShapeDocument { Id = document, ContentType = ContentTypeEnum.Word });
+            graphSource.Connections.Add(new DocumentConnection { Source = text, Start = "0,0", End = "5,5" });
             return graphSource.Save();
         }
 
@@ -95,17 +96,27 @@ namespace DiagramXtreme.Tests
         [Fact]
         public void ContentKeepsTheShapesTheirLookAndThePageSettings()
         {
-            var saved = new DocumentGraphSource { Background = "#FFFF0000", GridVisible = false, CellWidth = 12.5, CellHeight = 30, GridColor = "#FF00FF00", SnapToGrid = false, SnapToItems = true };
+            var saved = new DocumentGraphSource
+            {
+                Background = "#FFFF0000", GridVisible = false, CellWidth = 12.5, CellHeight = 30, GridColor = "#FF00FF00",
+                SnapToGrid = false, SnapToItems = true
+            };
             saved.Items.Add(new DocumentShape
             {
                 Id = "a", Text = "t", Note = "n", Url = "u", X = 1.5, Y = 2, Width = 30, Height = double.NaN, Rotation = 90, ZIndex = -3, Group = "g",
                 Style = "TealStyle", Fill = "#400000FF", Stroke = "#FF000000", StrokeThickness = 2.25, Dash = "4 2",
-                Effect = "<BlurEffect Radius=\"5\" xmlns=\"http://schemas.microsoft.com/winfx/2006/xaml/presentation\" />", Picture = "iVBORw0KGgo="
+                Effect = "<BlurEffect Radius=\"5\" xmlns=\"http://schemas.microsoft.com/winfx/2006/xaml/presentation\" />",
+                Picture = "iVBORw0KGgo=", Geometry = "F1M0,0L10,0 10,10z"
             });
+            saved.Connections.Add(new DocumentConnection { Source = "a", Start = "1.5,2", End = "40,-3.25" });
             saved.Items[0].Documents.Add(new ShapeDocument { Id = Guid.NewGuid(), ContentType = ContentTypeEnum.Pdf });
             var loaded = new DocumentGraphSource();
             loaded.Load(saved.Save());
-            foreach (var pair in new object[][] { new object[] { saved, loaded }, new object[] { saved.Items[0], loaded.Items.Single() } })
+            foreach (var pair in new object[][]
+            {
+                new object[] { saved, loaded }, new object[] { saved.Items[0], loaded.Items.Single() },
+                new object[] { saved.Connections[0], loaded.Connections.Single() }
+            })
             {
                 Assert.All(pair[0].GetType().GetProperties().Where(p => p.CanWrite), p => Assert.Equal(p.GetValue(pair[0]), p.GetValue(pair[1])));
             }
@@ -114,6 +125,7 @@ namespace DiagramXtreme.Tests
             // Empty content (a new diagram) has no shapes and leaves every setting to the diagram.
             loaded.Load(null);
             Assert.Empty(loaded.Items);
+            Assert.Empty(loaded.Connections);
             Assert.Null(loaded.CellWidth);
         }
 
@@ -125,6 +137,8 @@ namespace DiagramXtreme.Tests
             merged.Load(DocumentGraphSource.Merge(Content("first", first), new[] { Content("second", second) }));
             Assert.Equal(new[] { "first", "second" }, merged.Items.Select(i => i.Text));
             Assert.Equal(new[] { first, second }, merged.Items.SelectMany(i => i.Documents).Select(d => d.Id));
+            Assert.Equal(new[] { "first", "second" }, merged.Connections.Select(c => c.Source));
+            Assert.Equal(new[] { "M0,0L10,10", "M0,0L10,10" }, merged.Items.Select(i => i.Geometry));
             Assert.Equal("#FFFFFFFF", merged.Background);
         }
 
@@ -142,7 +156,9 @@ namespace DiagramXtreme.Tests
                 var document = (WordDocumentObject)service.GetDocuments(uow, new[] { reference }).Single();
                 Assert.Equal("report.docx", document.Name);
                 service.OpenDocument(uow, reference.Id, true, null);
-                Assert.Equal(bytes, File.ReadAllBytes(opener.Opened()));
+                var opened = opener.Opened();
+                Assert.Equal(bytes, File.ReadAllBytes(opened));
+                File.Delete(opened);
                 Assert.Same(document, service.OpenDocuments.Single());
             }
         }

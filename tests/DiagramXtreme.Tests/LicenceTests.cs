@@ -56,7 +56,13 @@ namespace DiagramXtreme.Tests
         [Fact]
         public void RegistrationIsRefusedAndNothingIsLicensed()
         {
-            var server = Process.Start(new ProcessStartInfo("python3", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/licensing/server.py") + " 0") { UseShellExecute = false, RedirectStandardOutput = true });
+            var server = Process.Start(new ProcessStartInfo(
+                "python3",
+                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/licensing/server.py") + " 0")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
             var proxy = WebRequest.DefaultWebProxy;
             try
             {

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Mvvm;
 using DevExpress.XtraBars;
@@ -138,11 +140,11 @@ namespace DiagramXtreme.Tests
         /// </summary>
         private class EditorModule : Control, IDefaultModule
         {
-            public static int Created;
+            public static int Instances;
 
             public EditorModule()
             {
-                Created++;
+                Instances++;
             }
 
             public object ViewModel { get; } = new EditorViewModel();
@@ -160,23 +162,39 @@ namespace DiagramXtreme.Tests
         [Fact]
         public void OpenShowsTheModuleOfALoadedDiagramAgain()
         {
+            // The editor stand-in is registered for this test only: the registration before it comes back.
+            var types = (Dictionary<Type, Type>)typeof(TypeRepository)
+                .GetField("types", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Type registered;
+            types.TryGetValue(typeof(IDefaultModule), out registered);
             TypeRepository.Register<IDefaultModule>(typeof(EditorModule), false);
-            Store("A", "B");
-            var form = new DiagramMainForm();
-            form.Show();
-            var list = (IModuleListViewModel)List(form).ViewModel;
-            var main = (IMainViewModel)((ISupportParentViewModel)list).ParentViewModel;
-            var created = EditorModule.Created;
-            foreach (var name in new[] { "A", "B", "A" })
+            try
             {
-                Click(form.Ribbon, "Diagram List");
-                list.SelectedItem = list.Items.Cast<IModuleViewModelObject>().Single(d => d.Name == name);
-                list.Open();
+                Store("A", "B");
+                var form = new DiagramMainForm();
+                form.Show();
+                var list = (IModuleListViewModel)List(form).ViewModel;
+                var main = (IMainViewModel)((ISupportParentViewModel)list).ParentViewModel;
+                var created = EditorModule.Instances;
+                foreach (var name in new[] { "A", "B", "A" })
+                {
+                    Click(form.Ribbon, "Diagram List");
+                    list.SelectedItem = list.Items.Cast<IModuleViewModelObject>().Single(d => d.Name == name);
+                    list.Open();
+                }
+                Assert.Equal(2, EditorModule.Instances - created);
+                var module = (Control)main.GetLoadedModule(list.SelectedItem);
+                Assert.True(module.Visible);
+                Assert.Same(list.SelectedItem, ((ISupportParameter)((IModule)module).ViewModel).Parameter);
             }
-            Assert.Equal(2, EditorModule.Created - created);
-            var module = (Control)main.GetLoadedModule(list.SelectedItem);
-            Assert.True(module.Visible);
-            Assert.Same(list.SelectedItem, ((ISupportParameter)((IModule)module).ViewModel).Parameter);
+            finally
+            {
+                types.Remove(typeof(IDefaultModule));
+                if (registered != null)
+                {
+                    TypeRepository.Register<IDefaultModule>(registered, false);
+                }
+            }
         }
 
         [Fact]

@@ -51,7 +51,14 @@ namespace DiagramXtreme.Tests
             Guid[] diagramIds;
             using (var old = ConnectionHelper.GetSession(oldPath, true, null))
             {
-                var a = new OldMainDiagramObject(old) { Name = "A", Category = "C", Description = "D", Content = "<a/>", Thumbnail = new byte[] { 1, 2 } };
+                var a = new OldMainDiagramObject(old)
+                {
+                    Name = "A",
+                    Category = "C",
+                    Description = "D",
+                    Content = "<a/>",
+                    Thumbnail = new byte[] { 1, 2 }
+                };
                 var b = new OldMainDiagramObject(old) { Name = "B" };
                 var doc = new DiagramDocumentObject(old) { Name = "doc", Content = "<d/>", Parent = a };
                 // UpdateChild drops a child that is an old diagram: the diagram loop copies it once.
@@ -93,7 +100,9 @@ namespace DiagramXtreme.Tests
                 Assert.Equal("<d/>", uow.FindObject<DiagramDocumentObject>(new BinaryOperator("Oid", docId)).Content);
                 Assert.Equal("find", uow.FindObject<SearchItemObject>(null).Text);
                 var system = uow.FindObject<SystemObject>(null);
-                Assert.Equal(new object[] { trial, 3, "e@x", date, 30 }, new object[] { system.Oid, system.Attempts, system.Email, system.LastDate, system.TrialPeriod });
+                Assert.Equal(
+                    new object[] { trial, 3, "e@x", date, 30 },
+                    new object[] { system.Oid, system.Attempts, system.Email, system.LastDate, system.TrialPeriod });
             }
 
             // With the new database present a second start changes nothing.

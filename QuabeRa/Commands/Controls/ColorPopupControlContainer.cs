@@ -13,7 +13,8 @@ namespace QuabeRa.Commands.Controls
         public ColorPopupControlContainer()
         {
             var panel = new FlowLayoutPanel { Dock = DockStyle.Fill };
-            foreach (var color in new[] { Color.White, Color.Black, Color.Gray, Color.Red, Color.Orange, Color.Gold, Color.Green, Color.SteelBlue, Color.Navy, Color.Purple })
+            foreach (var color in new[] { Color.White, Color.Black, Color.Gray, Color.Red, Color.Orange, Color.Gold,
+                Color.Green, Color.SteelBlue, Color.Navy, Color.Purple })
             {
                 var swatch = new Button { BackColor = color, Size = new Size(24, 24) };
                 swatch.Click += (s, e) => Pick(color);

@@ -21,7 +21,9 @@ namespace QuabeRa.Diagram.Core
                 element.Measure(new Size(width, height));
                 element.Arrange(new Rect(0, 0, width, height));
             }
-            var bitmap = new RenderTargetBitmap((int)Math.Max(element.ActualWidth, 1), (int)Math.Max(element.ActualHeight, 1), 96, 96, PixelFormats.Pbgra32);
+            var bitmap = new RenderTargetBitmap(
+                (int)Math.Max(element.ActualWidth, 1), (int)Math.Max(element.ActualHeight, 1),
+                96, 96, PixelFormats.Pbgra32);
             bitmap.Render(element);
             return ToPng(bitmap);
         }

@@ -46,12 +46,14 @@ namespace QuabeRa.Diagram.Core.Commands
 
     public class RotateClockwiseCommand : ShapeCommand
     {
-        public RotateClockwiseCommand(IDiagramViewModelBase viewModel) : base(viewModel, (shape, parameter) => shape.RotationAngle = (shape.RotationAngle + 90) % 360) { }
+        public RotateClockwiseCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel, (shape, parameter) => shape.RotationAngle = (shape.RotationAngle + 90) % 360) { }
     }
 
     public class RotateCounterCommand : ShapeCommand
     {
-        public RotateCounterCommand(IDiagramViewModelBase viewModel) : base(viewModel, (shape, parameter) => shape.RotationAngle = (shape.RotationAngle + 270) % 360) { }
+        public RotateCounterCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel, (shape, parameter) => shape.RotationAngle = (shape.RotationAngle + 270) % 360) { }
     }
 
     public class NudgeSubCommand : ShapeCommand

@@ -11,7 +11,8 @@ namespace QuabeRa.Diagram.Core.Commands
 {
     public class SaveDiagramCommand : DiagramCommand
     {
-        public SaveDiagramCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.Save()) { }
+        public SaveDiagramCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.Save()) { }
     }
 
     public class SaveDiagramAsPictureCommand : DiagramCommand
@@ -28,7 +29,10 @@ namespace QuabeRa.Diagram.Core.Commands
 
     public class SaveDiagramAsClipboardCommand : DiagramCommand
     {
-        public SaveDiagramAsClipboardCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => Clipboard.SetImage(BitmapFrame.Create(new MemoryStream(diagramViewModel.GetImage())))) { }
+        public SaveDiagramAsClipboardCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel,
+            (diagramViewModel, diagram, parameter) => Clipboard.SetImage(
+                BitmapFrame.Create(new MemoryStream(diagramViewModel.GetImage())))) { }
     }
 
     public class SaveDiagramAsSubCommand : DiagramCommand
@@ -38,7 +42,8 @@ namespace QuabeRa.Diagram.Core.Commands
 
     public class SaveDiagramAsProjectCommand : DiagramCommand
     {
-        public SaveDiagramAsProjectCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.SaveAsProject()) { }
+        public SaveDiagramAsProjectCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.SaveAsProject()) { }
     }
 
     public class PrintDiagramCommand : DiagramCommand
@@ -55,12 +60,14 @@ namespace QuabeRa.Diagram.Core.Commands
 
     public class RefreshDiagramCommand : DiagramCommand
     {
-        public RefreshDiagramCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.Refresh()) { }
+        public RefreshDiagramCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.Refresh()) { }
     }
 
     public class EditDiagramCommand : DiagramCommand
     {
-        public EditDiagramCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.Edit()) { }
+        public EditDiagramCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.Edit()) { }
     }
 
     public class PasteDiagramCommand : DiagramCommand
@@ -70,7 +77,10 @@ namespace QuabeRa.Diagram.Core.Commands
 
     public class CopyDiagramCommand : DiagramCommand
     {
-        public CopyDiagramCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.Copy(), diagramViewModel => Selected(diagramViewModel)) { }
+        public CopyDiagramCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel,
+            (diagramViewModel, diagram, parameter) => diagram.Copy(),
+            diagramViewModel => Selected(diagramViewModel)) { }
     }
 
     public class PanCommand : ToolCommand
@@ -139,7 +149,10 @@ namespace QuabeRa.Diagram.Core.Commands
     /// </summary>
     public class DiagramScreenShotEnableCommand : DiagramCommand
     {
-        public DiagramScreenShotEnableCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.StartScreenShots(), diagramViewModel => !diagramViewModel.IsRecording) { }
+        public DiagramScreenShotEnableCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel,
+            (diagramViewModel, diagram, parameter) => diagramViewModel.StartScreenShots(),
+            diagramViewModel => !diagramViewModel.IsRecording) { }
     }
 
     /// <summary>
@@ -147,6 +160,9 @@ namespace QuabeRa.Diagram.Core.Commands
     /// </summary>
     public class DiagramStopScreenShotCommand : DiagramCommand
     {
-        public DiagramStopScreenShotCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.StopScreenShots(), diagramViewModel => diagramViewModel.IsRecording) { }
+        public DiagramStopScreenShotCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel,
+            (diagramViewModel, diagram, parameter) => diagramViewModel.StopScreenShots(),
+            diagramViewModel => diagramViewModel.IsRecording) { }
     }
 }

@@ -18,7 +18,8 @@ namespace QuabeRa.Diagram.Core.Commands
 
     public class ShapeFillColorCommand : ShapeCommand
     {
-        public ShapeFillColorCommand(IDiagramViewModelBase viewModel) : base(viewModel, (shape, parameter) => shape.Background = ToBrush(parameter)) { }
+        public ShapeFillColorCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel, (shape, parameter) => shape.Background = ToBrush(parameter)) { }
     }
 
     public class StrokeColorCommand : ShapeCommand
@@ -61,37 +62,55 @@ namespace QuabeRa.Diagram.Core.Commands
 
     public class ShapeStrokeWeightCommand : ShapeCommand
     {
-        public ShapeStrokeWeightCommand(IDiagramViewModelBase viewModel) : base(viewModel, (shape, parameter) => shape.BorderThickness = new Thickness((double)parameter)) { }
+        public ShapeStrokeWeightCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel, (shape, parameter) => shape.BorderThickness = new Thickness((double)parameter)) { }
     }
 
     public class ShapeStrokeTypeCommand : ShapeCommand
     {
-        public ShapeStrokeTypeCommand(IDiagramViewModelBase viewModel) : base(viewModel, (shape, parameter) => shape.StrokeDashArray = (DoubleCollection)parameter) { }
+        public ShapeStrokeTypeCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel, (shape, parameter) => shape.StrokeDashArray = (DoubleCollection)parameter) { }
     }
 
     public class ChangeHorizontalRulersCommand : DiagramCommand
     {
-        public ChangeHorizontalRulersCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.IsHorizontalRulerVisible = Equals(parameter, true), value: diagramViewModel => diagramViewModel.IsHorizontalRulerVisible) { }
+        public ChangeHorizontalRulersCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel,
+            (diagramViewModel, diagram, parameter) =>
+                diagramViewModel.IsHorizontalRulerVisible = Equals(parameter, true),
+            value: diagramViewModel => diagramViewModel.IsHorizontalRulerVisible) { }
     }
 
     public class ChangeVerticalRulersCommand : DiagramCommand
     {
-        public ChangeVerticalRulersCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.IsVerticalRulerVisible = Equals(parameter, true), value: diagramViewModel => diagramViewModel.IsVerticalRulerVisible) { }
+        public ChangeVerticalRulersCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel,
+            (diagramViewModel, diagram, parameter) => diagramViewModel.IsVerticalRulerVisible = Equals(parameter, true),
+            value: diagramViewModel => diagramViewModel.IsVerticalRulerVisible) { }
     }
 
     public class ShowGridCommand : DiagramCommand
     {
-        public ShowGridCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.IsGridVisible = Equals(parameter, true), value: diagramViewModel => diagramViewModel.Diagram.IsGridVisible) { }
+        public ShowGridCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel,
+            (diagramViewModel, diagram, parameter) => diagram.IsGridVisible = Equals(parameter, true),
+            value: diagramViewModel => diagramViewModel.Diagram.IsGridVisible) { }
     }
 
     public class SetGridCellWidthCommand : DiagramCommand
     {
-        public SetGridCellWidthCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.CellWidth = Convert.ToDouble(parameter), value: diagramViewModel => diagramViewModel.Diagram.CellWidth) { }
+        public SetGridCellWidthCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel,
+            (diagramViewModel, diagram, parameter) => diagram.CellWidth = Convert.ToDouble(parameter),
+            value: diagramViewModel => diagramViewModel.Diagram.CellWidth) { }
     }
 
     public class SetGridCellHeightCommand : DiagramCommand
     {
-        public SetGridCellHeightCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.CellHeight = Convert.ToDouble(parameter), value: diagramViewModel => diagramViewModel.Diagram.CellHeight) { }
+        public SetGridCellHeightCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel,
+            (diagramViewModel, diagram, parameter) => diagram.CellHeight = Convert.ToDouble(parameter),
+            value: diagramViewModel => diagramViewModel.Diagram.CellHeight) { }
     }
 
     public class PageBackgroundColorSubCommand : DiagramCommand
@@ -101,7 +120,8 @@ namespace QuabeRa.Diagram.Core.Commands
 
     public class PageBackgroundColorCommand : DiagramCommand
     {
-        public PageBackgroundColorCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.Background = ToBrush(parameter)) { }
+        public PageBackgroundColorCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel, (diagramViewModel, diagram, parameter) => diagram.Background = ToBrush(parameter)) { }
     }
 
     public class GridLineColorSubCommand : DiagramCommand
@@ -111,26 +131,39 @@ namespace QuabeRa.Diagram.Core.Commands
 
     public class GridLineColorCommand : DiagramCommand
     {
-        public GridLineColorCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.GridLineStroke = ToBrush(parameter)) { }
+        public GridLineColorCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel, (diagramViewModel, diagram, parameter) => diagram.GridLineStroke = ToBrush(parameter)) { }
     }
 
     public class SnapToGridCommand : DiagramCommand
     {
-        public SnapToGridCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.IsSnapToGridEnabled = Equals(parameter, true), value: diagramViewModel => diagramViewModel.Diagram.IsSnapToGridEnabled) { }
+        public SnapToGridCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel,
+            (diagramViewModel, diagram, parameter) => diagram.IsSnapToGridEnabled = Equals(parameter, true),
+            value: diagramViewModel => diagramViewModel.Diagram.IsSnapToGridEnabled) { }
     }
 
     public class SnapToItemsCommand : DiagramCommand
     {
-        public SnapToItemsCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagram.IsSnapToItemsEnabled = Equals(parameter, true), value: diagramViewModel => diagramViewModel.Diagram.IsSnapToItemsEnabled) { }
+        public SnapToItemsCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel,
+            (diagramViewModel, diagram, parameter) => diagram.IsSnapToItemsEnabled = Equals(parameter, true),
+            value: diagramViewModel => diagramViewModel.Diagram.IsSnapToItemsEnabled) { }
     }
 
     public class ShowShapeToolboxCommand : DiagramCommand
     {
-        public ShowShapeToolboxCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.IsGalleryEnabled = Equals(parameter, true), value: diagramViewModel => diagramViewModel.IsGalleryEnabled) { }
+        public ShowShapeToolboxCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel,
+            (diagramViewModel, diagram, parameter) => diagramViewModel.IsGalleryEnabled = Equals(parameter, true),
+            value: diagramViewModel => diagramViewModel.IsGalleryEnabled) { }
     }
 
     public class CustomizeShapeToolboxCommand : DiagramCommand
     {
-        public CustomizeShapeToolboxCommand(IDiagramViewModelBase viewModel) : base(viewModel, (diagramViewModel, diagram, parameter) => diagramViewModel.CustomizeGallery(), diagramViewModel => diagramViewModel.IsGalleryEnabled) { }
+        public CustomizeShapeToolboxCommand(IDiagramViewModelBase viewModel) : base(
+            viewModel,
+            (diagramViewModel, diagram, parameter) => diagramViewModel.CustomizeGallery(),
+            diagramViewModel => diagramViewModel.IsGalleryEnabled) { }
     }
 }

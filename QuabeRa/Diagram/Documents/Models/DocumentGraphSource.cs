@@ -9,8 +9,9 @@ using QuabeRa.Diagram.Documents.Interfaces;
 namespace QuabeRa.Diagram.Documents.Models
 {
     /// <summary>
-    /// The shapes and page settings of a diagram as its content XML holds them:
-    /// &lt;Diagram [page settings]&gt;&lt;Shape Id Text Note Url X Y Width Height [look]&gt;&lt;Document Id ContentType/&gt;&lt;/Shape&gt;&lt;/Diagram&gt;.
+    /// The shapes, connections and page settings of a diagram as its content XML holds them:
+    /// &lt;Diagram [page settings]&gt;&lt;Shape Id Text Note Url X Y Width Height [look]&gt;&lt;Document Id ContentType/&gt;
+    /// &lt;/Shape&gt;&lt;Connection Source Target Start End/&gt;&lt;/Diagram&gt;.
     /// Each attribute is the settable property of its name; a value never set is left out.
     /// </summary>
     public class DocumentGraphSource
@@ -18,6 +19,8 @@ namespace QuabeRa.Diagram.Documents.Models
         #region Properties
 
         public List<DocumentShape> Items { get; } = new List<DocumentShape>();
+
+        public List<DocumentConnection> Connections { get; } = new List<DocumentConnection>();
 
         /// <summary>
         /// The page colour (as "#AARRGGBB").
@@ -41,11 +44,12 @@ namespace QuabeRa.Diagram.Documents.Models
         #region Public Methods
 
         /// <summary>
-        /// Replaces the items and page settings with those of the content; empty content gives none.
+        /// Replaces the items, connections and page settings with those of the content; empty content gives none.
         /// </summary>
         public void Load(string content)
         {
             Items.Clear();
+            Connections.Clear();
             var root = string.IsNullOrEmpty(content) ? new XElement("Diagram") : XElement.Parse(content);
             Read(root, this);
             foreach (var shape in root.Elements("Shape"))
@@ -57,25 +61,34 @@ namespace QuabeRa.Diagram.Documents.Models
                     item.Documents.Add(new ShapeDocument
                     {
                         Id = (Guid)document.Attribute("Id"),
-                        ContentType = (ContentTypeEnum)Enum.Parse(typeof(ContentTypeEnum), (string)document.Attribute("ContentType"))
+                        ContentType = (ContentTypeEnum)Enum.Parse(
+                            typeof(ContentTypeEnum), (string)document.Attribute("ContentType"))
                     });
                 }
                 Items.Add(item);
             }
+            foreach (var connection in root.Elements("Connection"))
+            {
+                var item = new DocumentConnection();
+                Read(connection, item);
+                Connections.Add(item);
+            }
         }
 
         /// <summary>
-        /// Writes the items and page settings as the diagram's content.
+        /// Writes the items, connections and page settings as the diagram's content.
         /// </summary>
         public string Save()
         {
             return new XElement("Diagram", Write(this),
                 Items.Select(s => new XElement("Shape", Write(s),
-                    s.Documents.Select(d => new XElement("Document", new XAttribute("Id", d.Id), new XAttribute("ContentType", d.ContentType)))))).ToString();
+                    s.Documents.Select(d => new XElement("Document",
+                        new XAttribute("Id", d.Id), new XAttribute("ContentType", d.ContentType))))),
+                Connections.Select(c => new XElement("Connection", Write(c)))).ToString();
         }
 
         /// <summary>
-        /// The first content with the shapes (and their documents) of the others added.
+        /// The first content with the shapes (and their documents) and connections of the others added.
         /// </summary>
         public static string Merge(string content, IEnumerable<string> others)
         {
@@ -86,6 +99,7 @@ namespace QuabeRa.Diagram.Documents.Models
                 var otherSource = new DocumentGraphSource();
                 otherSource.Load(other);
                 graphSource.Items.AddRange(otherSource.Items);
+                graphSource.Connections.AddRange(otherSource.Connections);
             }
             return graphSource.Save();
         }
@@ -101,13 +115,15 @@ namespace QuabeRa.Diagram.Documents.Models
                 var attribute = element.Attribute(property.Name);
                 var type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
                 property.SetValue(target, attribute == null ? null
-                    : type == typeof(double) ? (double)attribute : Convert.ChangeType(attribute.Value, type, CultureInfo.InvariantCulture));
+                    : type == typeof(double) ? (double)attribute
+                    : Convert.ChangeType(attribute.Value, type, CultureInfo.InvariantCulture));
             }
         }
 
         private static IEnumerable<XAttribute> Write(object source)
         {
-            return source.GetType().GetProperties().Where(p => p.CanWrite && p.GetValue(source) != null).Select(p => new XAttribute(p.Name, p.GetValue(source)));
+            return source.GetType().GetProperties().Where(p => p.CanWrite && p.GetValue(source) != null)
+                .Select(p => new XAttribute(p.Name, p.GetValue(source)));
         }
 
         #endregion
@@ -169,6 +185,26 @@ namespace QuabeRa.Diagram.Documents.Models
         /// </summary>
         public string Picture { get; set; }
 
+        /// <summary>
+        /// A drawn shape's outline (path or pencil), as path markup.
+        /// </summary>
+        public string Geometry { get; set; }
+
         public IList<ShapeDocument> Documents { get; } = new List<ShapeDocument>();
+    }
+
+    /// <summary>
+    /// A connection between two shapes (their node Ids; null for an end attached to no shape) with its end
+    /// points (as "x,y").
+    /// </summary>
+    public class DocumentConnection
+    {
+        public string Source { get; set; }
+
+        public string Target { get; set; }
+
+        public string Start { get; set; }
+
+        public string End { get; set; }
     }
 }

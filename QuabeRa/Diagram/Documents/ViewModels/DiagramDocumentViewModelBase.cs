@@ -104,7 +104,8 @@ namespace QuabeRa.Diagram.Documents.ViewModels
 
         public bool IsShapeSelected => Diagram.SelectedItems.Count > 0;
 
-        public IList<IModuleViewModelObject> SelectedDocuments => DocumentService.GetDocuments(DiagramData.Session, Diagram.SelectedItems.SelectMany(s => Node(s).Documents));
+        public IList<IModuleViewModelObject> SelectedDocuments => DocumentService.GetDocuments(
+            DiagramData.Session, Diagram.SelectedItems.SelectMany(s => Node(s).Documents));
 
         public bool IsGalleryEnabled
         {
@@ -146,7 +147,8 @@ namespace QuabeRa.Diagram.Documents.ViewModels
             get { return ViewModelObject; }
             set
             {
-                ViewModelObject = (IModuleViewModelObject)(value ?? Activator.CreateInstance(GetObjectType(), DefaultConnectionManager.Instance.GetSession()));
+                ViewModelObject = (IModuleViewModelObject)(value ?? Activator.CreateInstance(
+                    GetObjectType(), DefaultConnectionManager.Instance.GetSession()));
                 Load();
             }
         }
@@ -160,8 +162,8 @@ namespace QuabeRa.Diagram.Documents.ViewModels
         public abstract void SaveAsProject();
 
         /// <summary>
-        /// Writes the shapes (with their look and documents), the page settings and a thumbnail into the diagram
-        /// and commits its session.
+        /// Writes the shapes (with their look, outline and documents), the connections, the page settings and a
+        /// thumbnail into the diagram and commits its session.
         /// </summary>
         public void Save()
         {
@@ -178,15 +180,25 @@ namespace QuabeRa.Diagram.Documents.ViewModels
                 node.ZIndex = s.ZIndex;
                 node.Group = s.Group;
                 node.Style = DiagramControl.Resources.Keys.Cast<object>().FirstOrDefault(k => DiagramControl.Resources[k] == s.Style) as string;
-                node.Fill = s.ReadLocalValue(Control.BackgroundProperty) is Brush fill ? fill.ToString(CultureInfo.InvariantCulture) : null;
-                node.Stroke = s.ReadLocalValue(Control.BorderBrushProperty) is Brush stroke ? stroke.ToString(CultureInfo.InvariantCulture) : null;
+                node.Fill = GetBrush(s, Control.BackgroundProperty);
+                node.Stroke = GetBrush(s, Control.BorderBrushProperty);
                 node.StrokeThickness = s.ReadLocalValue(Control.BorderThicknessProperty) is Thickness thickness ? thickness.Left : (double?)null;
                 node.Dash = s.StrokeDashArray?.ToString(CultureInfo.InvariantCulture);
                 node.Effect = s.Effect == null ? null : XamlWriter.Save(s.Effect);
                 node.Picture = (s.Content as Image)?.Source is BitmapSource picture ? Convert.ToBase64String(DiagramRenderer.ToPng(picture)) : null;
+                node.Geometry = s.Geometry == null ? null
+                    : PathGeometry.CreateFromGeometry(s.Geometry).ToString(CultureInfo.InvariantCulture);
                 return node;
             }));
-            graphSource.Background = Diagram.ReadLocalValue(Control.BackgroundProperty) is Brush background ? background.ToString(CultureInfo.InvariantCulture) : null;
+            graphSource.Connections.Clear();
+            graphSource.Connections.AddRange(Diagram.Connections.Select(c => new DocumentConnection
+            {
+                Source = c.Source == null ? null : Node(c.Source).Id,
+                Target = c.Target == null ? null : Node(c.Target).Id,
+                Start = c.StartPoint.ToString(CultureInfo.InvariantCulture),
+                End = c.EndPoint.ToString(CultureInfo.InvariantCulture)
+            }));
+            graphSource.Background = GetBrush(Diagram, Control.BackgroundProperty);
             graphSource.GridVisible = Diagram.IsGridVisible;
             graphSource.CellWidth = Diagram.CellWidth;
             graphSource.CellHeight = Diagram.CellHeight;
@@ -286,7 +298,9 @@ namespace QuabeRa.Diagram.Documents.ViewModels
         /// <summary>
         /// Researches the first selected shape's text, or else the diagram's name.
         /// </summary>
-        public void ShowResearch() => new ResearchForm(Diagram.SelectedItems.Select(s => s.Content as string).FirstOrDefault(t => !string.IsNullOrEmpty(t)) ?? ViewModelObject.Name).Show();
+        public void ShowResearch() => new ResearchForm(
+            Diagram.SelectedItems.Select(s => s.Content as string).FirstOrDefault(t => !string.IsNullOrEmpty(t))
+            ?? ViewModelObject.Name).Show();
 
         public Style GetStyle(string key) => new StyleService(DiagramControl).GetStyle(key);
 
@@ -316,16 +330,22 @@ namespace QuabeRa.Diagram.Documents.ViewModels
         private static DocumentShape Node(RadDiagramShape shape) =>
             (DocumentShape)(shape.DataContext ?? (shape.DataContext = new DocumentShape { Id = Guid.NewGuid().ToString() }));
 
+        /// <summary>
+        /// The shown shape whose node has the Id; none for a null Id.
+        /// </summary>
+        private RadDiagramShape Shape(string id) => Diagram.Items.FirstOrDefault(s => id != null && Node(s).Id == id);
+
         private void Load()
         {
             graphSource.Load(DiagramData.Content);
             Diagram.SelectedItems.Clear();
+            Diagram.Connections.Clear();
             Diagram.Items.Clear();
             SetBrush(Diagram, Control.BackgroundProperty, graphSource.Background);
             Diagram.IsGridVisible = graphSource.GridVisible ?? Diagram.IsGridVisible;
             Diagram.CellWidth = graphSource.CellWidth ?? Diagram.CellWidth;
             Diagram.CellHeight = graphSource.CellHeight ?? Diagram.CellHeight;
-            Diagram.GridLineStroke = graphSource.GridColor == null ? Diagram.GridLineStroke : (Brush)new BrushConverter().ConvertFromInvariantString(graphSource.GridColor);
+            Diagram.GridLineStroke = graphSource.GridColor == null ? Diagram.GridLineStroke : ParseBrush(graphSource.GridColor);
             Diagram.IsSnapToGridEnabled = graphSource.SnapToGrid ?? Diagram.IsSnapToGridEnabled;
             Diagram.IsSnapToItemsEnabled = graphSource.SnapToItems ?? Diagram.IsSnapToItemsEnabled;
             foreach (var node in graphSource.Items)
@@ -335,13 +355,17 @@ namespace QuabeRa.Diagram.Documents.ViewModels
                     Position = new Point(node.X, node.Y),
                     Width = node.Width,
                     Height = node.Height,
-                    Content = node.Picture == null ? node.Text : (object)new Image { Source = BitmapFrame.Create(new MemoryStream(Convert.FromBase64String(node.Picture))) },
+                    Content = node.Picture == null ? node.Text : (object)new Image
+                    {
+                        Source = BitmapFrame.Create(new MemoryStream(Convert.FromBase64String(node.Picture)))
+                    },
                     DataContext = node,
                     RotationAngle = node.Rotation,
                     ZIndex = node.ZIndex,
                     Group = node.Group,
                     StrokeDashArray = node.Dash == null ? null : DoubleCollection.Parse(node.Dash),
-                    Effect = node.Effect == null ? null : (Effect)XamlReader.Parse(node.Effect)
+                    Effect = node.Effect == null ? null : (Effect)XamlReader.Parse(node.Effect),
+                    Geometry = node.Geometry == null ? null : Geometry.Parse(node.Geometry)
                 };
                 if (node.Style != null)
                 {
@@ -355,7 +379,23 @@ namespace QuabeRa.Diagram.Documents.ViewModels
                 }
                 Diagram.Items.Add(shape);
             }
+            foreach (var connection in graphSource.Connections)
+            {
+                Diagram.Connections.Add(new RadDiagramConnection
+                {
+                    Source = Shape(connection.Source),
+                    Target = Shape(connection.Target),
+                    StartPoint = Point.Parse(connection.Start),
+                    EndPoint = Point.Parse(connection.End)
+                });
+            }
         }
+
+        /// <summary>
+        /// The colour (as "#AARRGGBB") set on the element itself; null when it has none of its own.
+        /// </summary>
+        private static string GetBrush(DependencyObject element, DependencyProperty property) =>
+            element.ReadLocalValue(property) is Brush brush ? brush.ToString(CultureInfo.InvariantCulture) : null;
 
         /// <summary>
         /// Sets the colour (as "#AARRGGBB") on the element itself; null leaves the style's or default colour.
@@ -368,9 +408,11 @@ namespace QuabeRa.Diagram.Documents.ViewModels
             }
             else
             {
-                element.SetValue(property, new BrushConverter().ConvertFromInvariantString(color));
+                element.SetValue(property, ParseBrush(color));
             }
         }
+
+        private static Brush ParseBrush(string color) => (Brush)new BrushConverter().ConvertFromInvariantString(color);
 
         private void ShowGalleries(IEnumerable<string> types)
         {

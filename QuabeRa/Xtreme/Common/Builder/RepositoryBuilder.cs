@@ -7,7 +7,8 @@ namespace QuabeRa.Xtreme.Common.Builder
     {
         public static void MapClasses()
         {
-            QuabeRa.Utils.TypeRepository.Register<QuabeRa.Diagram.Documents.Interfaces.IDocumentModuleService>(typeof(QuabeRa.Diagram.Documents.DocumentModuleService), true);
+            QuabeRa.Utils.TypeRepository.Register<QuabeRa.Diagram.Documents.Interfaces.IDocumentModuleService>(
+                typeof(QuabeRa.Diagram.Documents.DocumentModuleService), true);
         }
     }
 }

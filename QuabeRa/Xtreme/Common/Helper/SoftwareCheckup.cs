@@ -64,12 +64,30 @@ namespace QuabeRa.Xtreme.Common.Helper
 
         protected virtual string AskEmail()
         {
-            using (var form = new Form { Text = "Register", FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, ClientSize = new Size(320, 90), MaximizeBox = false, MinimizeBox = false })
+            using (var form = new Form
+            {
+                Text = "Register",
+                FormBorderStyle = FormBorderStyle.FixedDialog,
+                StartPosition = FormStartPosition.CenterScreen,
+                ClientSize = new Size(320, 90),
+                MaximizeBox = false,
+                MinimizeBox = false
+            })
             {
                 var box = new TextBox { Left = 10, Top = 30, Width = 300 };
                 var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Left = 154, Top = 58 };
                 var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Left = 235, Top = 58 };
-                form.Controls.AddRange(new Control[] { new Label { Text = "The trial period has ended. Email to register:", Left = 10, Top = 8, Width = 300 }, box, ok, cancel });
+                form.Controls.AddRange(new Control[]
+                {
+                    new Label
+                    {
+                        Text = "The trial period has ended. Email to register:",
+                        Left = 10,
+                        Top = 8,
+                        Width = 300
+                    },
+                    box, ok, cancel
+                });
                 form.AcceptButton = ok;
                 form.CancelButton = cancel;
                 return form.ShowDialog() == DialogResult.OK ? box.Text.Trim() : null;

@@ -23,7 +23,12 @@ namespace QuabeRa.Xtreme.Common.Modules
     {
         #region Fields
 
-        private readonly ListBox documentList = new ListBox { Dock = DockStyle.Fill, DisplayMember = "Name", SelectionMode = SelectionMode.MultiExtended };
+        private readonly ListBox documentList = new ListBox
+        {
+            Dock = DockStyle.Fill,
+            DisplayMember = "Name",
+            SelectionMode = SelectionMode.MultiExtended
+        };
         private readonly RibbonControl ribbon = new RibbonControl { Visible = false };
 
         #endregion
@@ -100,7 +105,8 @@ namespace QuabeRa.Xtreme.Common.Modules
 
         public object ParentViewModel { get; set; }
 
-        public IEnumerable<DiagramDocumentObject> Documents => ((IDocumentMergeModuleViewModel)Parameter).DocumentService.OpenDocuments.OfType<DiagramDocumentObject>();
+        public IEnumerable<DiagramDocumentObject> Documents =>
+            ((IDocumentMergeModuleViewModel)Parameter).DocumentService.OpenDocuments.OfType<DiagramDocumentObject>();
 
         /// <summary>
         /// Adds the shapes (with their documents) of <paramref name="documents"/> to the diagram, saves it and

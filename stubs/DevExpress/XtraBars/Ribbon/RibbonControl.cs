@@ -148,7 +148,12 @@ namespace DevExpress.XtraBars.Ribbon
             shownItems.Clear();
             foreach (RibbonPage page in pages)
             {
-                var tab = new Button { Text = page.Text, AutoSize = true, BackColor = page == selectedPage ? Color.LightSteelBlue : SystemColors.Control };
+                var tab = new Button
+                {
+                    Text = page.Text,
+                    AutoSize = true,
+                    BackColor = page == selectedPage ? Color.LightSteelBlue : SystemColors.Control
+                };
                 tab.Click += (s, e) => { selectedPage = page; ScheduleRebuild(); };
                 tabs.Controls.Add(tab);
             }
@@ -162,7 +167,13 @@ namespace DevExpress.XtraBars.Ribbon
                 {
                     if (column.Controls.Count == 3 || row.Controls.Count == 0)
                     {
-                        column = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, Margin = Padding.Empty };
+                        column = new FlowLayoutPanel
+                        {
+                            AutoSize = true,
+                            FlowDirection = FlowDirection.TopDown,
+                            WrapContents = false,
+                            Margin = Padding.Empty
+                        };
                         row.Controls.Add(column);
                     }
 
@@ -327,7 +338,10 @@ namespace DevExpress.XtraBars.Ribbon
         {
             foreach (GalleryItem galleryItem in gallery != null ? gallery.Groups.SelectMany(g => g.Items) : Enumerable.Empty<GalleryItem>())
             {
-                target.Add(new ToolStripMenuItem(galleryItem.Caption, null, (s, e) => gallery.OnItemClick(galleryItem)) { Checked = galleryItem.Checked });
+                target.Add(new ToolStripMenuItem(galleryItem.Caption, null, (s, e) => gallery.OnItemClick(galleryItem))
+                {
+                    Checked = galleryItem.Checked
+                });
             }
 
             foreach (BarItem item in items.Where(i => i.Visibility != BarItemVisibility.Never))
