@@ -412,6 +412,9 @@ namespace QuabeRa.Diagram.Documents.ViewModels
             }
         }
 
+        /// <summary>
+        /// The brush of a colour as "#AARRGGBB".
+        /// </summary>
         private static Brush ParseBrush(string color) => (Brush)new BrushConverter().ConvertFromInvariantString(color);
 
         private void ShowGalleries(IEnumerable<string> types)
