@@ -44,11 +44,15 @@ namespace DiagramXtreme.UI.ViewModels
 
         /// <summary>
         /// Prints the stored thumbnail image of the selected diagram rather than rendering the
-        /// diagram itself.
+        /// diagram itself; with no selection nothing happens.
         /// </summary>
         public override void Print()
         {
             var item = SelectedItem as BusinessObjects.MainDiagramObject;
+            if (item == null)
+            {
+                return;
+            }
 
             var printControl = new PrintControl
             {
@@ -56,8 +60,10 @@ namespace DiagramXtreme.UI.ViewModels
             };
             System.Drawing.Image image;
             using (var stream = new MemoryStream(item.Thumbnail))
+            using (var thumbnail = System.Drawing.Image.FromStream(stream))
             {
-                image = System.Drawing.Image.FromStream(stream);
+                // A copy: an image read from a stream needs that stream for as long as it is drawn.
+                image = new System.Drawing.Bitmap(thumbnail);
             }
             printControl.Initialize(image);
 

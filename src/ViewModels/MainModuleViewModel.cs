@@ -81,7 +81,7 @@ namespace DiagramXtreme.UI.ViewModels
         }
 
         /// <summary>
-        /// Saves a renamed copy of the open diagram.
+        /// Saves a renamed copy of the open diagram when the name dialog is confirmed.
         /// </summary>
         public override void SaveAsProject()
         {
@@ -90,11 +90,14 @@ namespace DiagramXtreme.UI.ViewModels
             if (tempExample != null)
             {
                 var editDialog = new NameEditDialog { Entity = tempExample };
-                ShowDialog(editDialog);
+                // The copy is saved only on OK; CloseDialog runs whichever way the dialog closes.
+                if (ShowDialog(editDialog) == DialogResult.OK)
+                {
+                    tempExample.Save();
+                    // The copy is therefore committed through its own session.
+                    tempExample.Session.CommitTransaction();
+                }
                 CloseDialog();
-                tempExample.Save();
-                // The copy is therefore committed through its own session.
-                tempExample.Session.CommitTransaction();             
             }
         }
 
