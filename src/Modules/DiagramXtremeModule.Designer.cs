@@ -235,6 +235,7 @@ namespace DiagramXtreme.UI.Modules
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             DevExpress.XtraBars.Ribbon.GalleryItemGroup galleryItemGroup1 = new DevExpress.XtraBars.Ribbon.GalleryItemGroup();
             DevExpress.XtraBars.Ribbon.GalleryItemGroup galleryItemGroup2 = new DevExpress.XtraBars.Ribbon.GalleryItemGroup();
             DevExpress.XtraBars.Ribbon.GalleryItemGroup galleryItemGroup3 = new DevExpress.XtraBars.Ribbon.GalleryItemGroup();
@@ -330,17 +331,17 @@ namespace DiagramXtreme.UI.Modules
             this.iPage = new DevExpress.XtraBars.BarButtonItem();
             this.iMeasurementSub = new DevExpress.XtraBars.BarSubItem();
             this.iShadowSub = new DevExpress.XtraBars.BarButtonItem();
-            this.gddShadows = new DevExpress.XtraBars.Ribbon.GalleryDropDown();
+            this.gddShadows = new DevExpress.XtraBars.Ribbon.GalleryDropDown(this.components);
             this.iGlowSub = new DevExpress.XtraBars.BarButtonItem();
-            this.gddGlow = new DevExpress.XtraBars.Ribbon.GalleryDropDown();
+            this.gddGlow = new DevExpress.XtraBars.Ribbon.GalleryDropDown(this.components);
             this.iShapeFillColorSub = new DevExpress.XtraBars.BarButtonItem();
             this.popupColor = new DevExpress.XtraBars.PopupControlContainer();
             this.iEdgesSub = new DevExpress.XtraBars.BarButtonItem();
-            this.gddEdges = new DevExpress.XtraBars.Ribbon.GalleryDropDown();
+            this.gddEdges = new DevExpress.XtraBars.Ribbon.GalleryDropDown(this.components);
             this.iBorder = new DevExpress.XtraBars.BarButtonItem();
-            this.gddStrokeWeight = new DevExpress.XtraBars.Ribbon.GalleryDropDown();
+            this.gddStrokeWeight = new DevExpress.XtraBars.Ribbon.GalleryDropDown(this.components);
             this.iStrokeCap = new DevExpress.XtraBars.BarButtonItem();
-            this.gddStrokeCap = new DevExpress.XtraBars.Ribbon.GalleryDropDown();
+            this.gddStrokeCap = new DevExpress.XtraBars.Ribbon.GalleryDropDown(this.components);
             this.iStrokeColor = new DevExpress.XtraBars.BarButtonItem();
             this.iSelect = new DevExpress.XtraBars.BarButtonItem();
             this.iImageTool = new DevExpress.XtraBars.BarButtonItem();
@@ -446,9 +447,9 @@ namespace DiagramXtreme.UI.Modules
             this.pnlDiagram = new DevExpress.XtraEditors.PanelControl();
             this.navigationPane1 = new DevExpress.XtraBars.Navigation.NavigationPane();
             this.websitePage = new DevExpress.XtraBars.Navigation.NavigationPage();
-            this.gddThemes = new DevExpress.XtraBars.Ribbon.GalleryDropDown();
-            this.gddStyles = new DevExpress.XtraBars.Ribbon.GalleryDropDown();
-            this.popupMenu1 = new DevExpress.XtraBars.PopupMenu();
+            this.gddThemes = new DevExpress.XtraBars.Ribbon.GalleryDropDown(this.components);
+            this.gddStyles = new DevExpress.XtraBars.Ribbon.GalleryDropDown(this.components);
+            this.popupMenu1 = new DevExpress.XtraBars.PopupMenu(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemColorEdit1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemFontEdit1)).BeginInit();

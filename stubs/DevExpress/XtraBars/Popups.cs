@@ -9,6 +9,12 @@ namespace DevExpress.XtraBars
     /// <summary>A menu of ItemLinks that a ribbon button opens.</summary>
     public class PopupMenu : Component, ISupportInitialize
     {
+        /// <summary>Adds the menu to the container, which disposes it with itself.</summary>
+        public PopupMenu(IContainer container)
+        {
+            container.Add(this);
+        }
+
         public string Name { get; set; }
         public RibbonControl Ribbon { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();

@@ -35,6 +35,10 @@ namespace DevExpress.XtraBars.Ribbon
     /// <summary>A drop-down showing a gallery above its ItemLinks.</summary>
     public class GalleryDropDown : PopupMenu
     {
+        public GalleryDropDown(IContainer container) : base(container)
+        {
+        }
+
         public RibbonGallery Gallery { get; } = new RibbonGallery();
     }
 }
