@@ -44,15 +44,11 @@ namespace DiagramXtreme.UI.ViewModels
 
         /// <summary>
         /// Prints the stored thumbnail image of the selected diagram rather than rendering the
-        /// diagram itself; with no selection nothing happens.
+        /// diagram itself.
         /// </summary>
         public override void Print()
         {
             var item = SelectedItem as BusinessObjects.MainDiagramObject;
-            if (item == null)
-            {
-                return;
-            }
 
             var printControl = new PrintControl
             {

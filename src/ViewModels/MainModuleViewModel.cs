@@ -81,7 +81,7 @@ namespace DiagramXtreme.UI.ViewModels
         }
 
         /// <summary>
-        /// Saves a renamed copy of the open diagram when the name dialog is confirmed.
+        /// Saves a renamed copy of the open diagram.
         /// </summary>
         public override void SaveAsProject()
         {
@@ -90,14 +90,11 @@ namespace DiagramXtreme.UI.ViewModels
             if (tempExample != null)
             {
                 var editDialog = new NameEditDialog { Entity = tempExample };
-                // The copy is saved only on OK; CloseDialog runs whichever way the dialog closes.
-                if (ShowDialog(editDialog) == DialogResult.OK)
-                {
-                    tempExample.Save();
-                    // The copy is therefore committed through its own session.
-                    tempExample.Session.CommitTransaction();
-                }
+                ShowDialog(editDialog);
                 CloseDialog();
+                tempExample.Save();
+                // The copy is therefore committed through its own session.
+                tempExample.Session.CommitTransaction();             
             }
         }
 

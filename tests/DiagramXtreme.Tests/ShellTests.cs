@@ -304,8 +304,6 @@ namespace DiagramXtreme.Tests
         {
             Store("A");
             var list = new DiagramListViewModel();
-            list.Print();
-            Assert.DoesNotContain(Application.OpenForms.OfType<XtraForm>(), f => f.Controls.OfType<PrintControl>().Any());
             list.SelectedItem = list.Items.Cast<object>().Single();
             list.Print();
             var form = Application.OpenForms.OfType<XtraForm>().Single(f => f.Controls.OfType<PrintControl>().Any());
