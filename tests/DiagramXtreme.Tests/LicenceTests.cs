@@ -58,7 +58,9 @@ namespace DiagramXtreme.Tests
         {
             var server = Process.Start(new ProcessStartInfo(
                 "python3",
-                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/licensing/server.py") + " 0")
+                Path.Combine(
+                    Path.GetDirectoryName(typeof(LicenceTests).Assembly.Location),
+                    "../../../../../stubs/licensing/server.py") + " 0")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true
