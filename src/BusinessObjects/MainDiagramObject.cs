@@ -1,6 +1,5 @@
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
-using System.ComponentModel;
 using System.Linq;
 using QuabeRa.Data;
 using QuabeRa.Diagram.Documents.BusinessObjects;

@@ -6,7 +6,6 @@ using DevExpress.XtraSplashScreen;
 using QuabeRa.Core.Configuration;
 using QuabeRa.Core.Forms;
 using QuabeRa.Data.Helper;
-using QuabeRa.Diagram.Core.BusinessObjects;
 using QuabeRa.ModuleBase.BusinessObjects;
 using QuabeRa.Modules.Diagram.BusinessObjects;
 using QuabeRa.Xtreme.Common.BusinessObjects;

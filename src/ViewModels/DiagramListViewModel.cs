@@ -1,6 +1,5 @@
 using System.IO;
 using DevExpress.XtraEditors;
-using DevExpress.XtraSplashScreen;
 using QuabeRa.ModuleBase.Controls;
 using QuabeRa.Xtreme.Common.Controls;
 

@@ -1,32 +1,16 @@
 using System;
-using System.Windows.Forms;
 using DevExpress.Mvvm;
-using DevExpress.Xpo;
 using DiagramXtreme.UI.BusinessObjects;
 using DiagramXtreme.UI.Interfaces;
-using QuabeRa.Commands;
-using QuabeRa.Commands.Interfaces;
 using QuabeRa.Data;
-using QuabeRa.Diagram.Core;
-using QuabeRa.Diagram.Core.BusinessObjects;
-using QuabeRa.Diagram.Core.Interfaces;
-using QuabeRa.Diagram.Documents;
 using QuabeRa.Diagram.Documents.Enums;
 using QuabeRa.Diagram.Documents.Forms;
-using QuabeRa.Diagram.Documents.Interfaces;
 using QuabeRa.Diagram.Documents.ViewModels;
 using QuabeRa.ModuleBase.Interfaces;
 using QuabeRa.ModuleBase.ViewModels;
-using QuabeRa.Modules.Diagram.BusinessObjects;
-using QuabeRa.Xtreme.Common;
 using QuabeRa.Xtreme.Common.Controls;
-using QuabeRa.Xtreme.Common.BusinessObjects;
 using QuabeRa.Xtreme.Common.Interfaces;
 using QuabeRa.Xtreme.Common.Modules;
-using QuabeRa.Xtreme.Common.Services;
-using QuabeRa.Xtreme.Common.ViewModels;
-using QuabeRa.Core.Services;
-using System.Drawing.Imaging;
 
 namespace DiagramXtreme.UI.ViewModels
 {
