@@ -304,7 +304,7 @@ namespace DiagramXtreme.UI.Modules
 
             // Fill color is bound twice: once to the popup that picks the color and once to the
             // button that opens it.
-            commandManager.Bind(new ShapeFillColorCommand(diagram), iShapeFillColorSub.DropDownControl as IComponent);
+            commandManager.Bind(new ShapeFillColorCommand(diagram), iShapeFillColorSub.DropDownControl);
             commandManager.Bind(new ShapeFillColorCommand(diagram), iShapeFillColorSub);
             commandManager.Bind(new ShowShapeShadowListCommand(diagram), iShadowSub);
             commandManager.Bind(new ShapeDropShadowCommand(diagram), gddShadows);
@@ -326,12 +326,12 @@ namespace DiagramXtreme.UI.Modules
             // The background and grid color buttons follow the same pattern. The sub command
             // drives the button, and the color command drives its popup.
             commandManager.Bind(new PageBackgroundColorSubCommand(diagram), iBackgroundColor);
-            commandManager.Bind(new PageBackgroundColorCommand(diagram), iBackgroundColor.DropDownControl as IComponent);
+            commandManager.Bind(new PageBackgroundColorCommand(diagram), iBackgroundColor.DropDownControl);
             commandManager.Bind(new GridLineColorSubCommand(diagram), iGridColor);
-            commandManager.Bind(new GridLineColorCommand(diagram), iGridColor.DropDownControl as IComponent);
+            commandManager.Bind(new GridLineColorCommand(diagram), iGridColor.DropDownControl);
             commandManager.Bind(new SnapToGridCommand(diagramViewModel), iSnapGrid);
             commandManager.Bind(new SnapToItemsCommand(diagramViewModel), iSnapItems);
-            commandManager.Bind(new StrokeColorCommand(diagram), iStrokeColor.DropDownControl as IComponent);
+            commandManager.Bind(new StrokeColorCommand(diagram), iStrokeColor.DropDownControl);
             commandManager.Bind(new ShowShapeToolboxCommand(diagramViewModel), iShapeGallery);
             commandManager.Bind(new CustomizeShapeToolboxCommand(diagramViewModel), iShapeGalleryCustomization);
 
