@@ -26,7 +26,7 @@ namespace DiagramXtreme.UI.BusinessObjects
 
         protected override void OnDeleting()
         {
-            var mgr = TypeRepository.GetItem<IDocumentModuleService>();
+            var moduleService = TypeRepository.GetItem<IDocumentModuleService>();
             var editor = new DocumentDiagramEditor { GraphSource = new DocumentGraphSource() };
             editor.Load(Content);
             using (var uow = DefaultConnectionManager.Instance.GetSession())
@@ -36,7 +36,7 @@ namespace DiagramXtreme.UI.BusinessObjects
                     foreach (ShapeDocument document in docItem.Documents)
                     {
                         var criteria = new BinaryOperator("Oid", document.Id);
-                        var type = mgr.GetObjectType(document.ContentType);
+                        var type = moduleService.GetObjectType(document.ContentType);
                         var obj = uow.FindObject(type, criteria) as XPCustomObject;
                         if (obj != null) obj.Delete();
                     }

@@ -222,11 +222,11 @@ namespace DiagramXtreme.UI.Modules
             }
         }
 
-        private System.Windows.Style GetResourceStyle(string stylename)
+        private System.Windows.Style GetResourceStyle(string styleName)
         {
             // The resource key is the gallery name plus "Style". For example, "Subtle" looks up
             // "SubtleStyle".
-            return GetService<IStyleService>().GetStyle(stylename + "Style");
+            return GetService<IStyleService>().GetStyle(styleName + "Style");
         }
 
         public void AddDiagramControl(System.Windows.UIElement element)

@@ -25,15 +25,15 @@ namespace DiagramXtreme.UI.ViewModels
         {
             if (SelectedItem != null)
             {
-                var tempExample = ((BusinessObjects.MainDiagramObject)SelectedItem).Clone(uow, false) as BusinessObjects.MainDiagramObject;
-                if (tempExample != null)
+                var copy = ((BusinessObjects.MainDiagramObject)SelectedItem).Clone(uow, false) as BusinessObjects.MainDiagramObject;
+                if (copy != null)
                 {
-                    var editDialog = new NameEditDialog() { Entity = tempExample };
+                    var editDialog = new NameEditDialog() { Entity = copy };
                     // The copy is added and saved only on OK; CloseDialog runs whichever way the
                     // dialog closes.
                     if (ShowDialog(editDialog) == System.Windows.Forms.DialogResult.OK)
                     {
-                        AddObject(tempExample);
+                        AddObject(copy);
                         Save();
                     }
                     CloseDialog();

@@ -70,15 +70,15 @@ namespace DiagramXtreme.UI.ViewModels
         public override void SaveAsProject()
         {
             // The copy belongs to the default connection's session, not to the document's own.
-            var tempExample = ((MainDiagramObject)DiagramData).Clone(DefaultConnectionManager.Instance.GetSession(), false) as MainDiagramObject;
-            if (tempExample != null)
+            var copy = ((MainDiagramObject)DiagramData).Clone(DefaultConnectionManager.Instance.GetSession(), false) as MainDiagramObject;
+            if (copy != null)
             {
-                var editDialog = new NameEditDialog { Entity = tempExample };
+                var editDialog = new NameEditDialog { Entity = copy };
                 ShowDialog(editDialog);
                 CloseDialog();
-                tempExample.Save();
+                copy.Save();
                 // The copy is therefore committed through its own session.
-                tempExample.Session.CommitTransaction();             
+                copy.Session.CommitTransaction();             
             }
         }
 
